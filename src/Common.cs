@@ -93,6 +93,9 @@ namespace XA_PB4
         public static int D_GET_BYTE = 1024;                                        // 取得バイト数
         public static float D_POINT_RADIUS = 4.5f;                                  // ちょんちょん
         public static int D_COMM_DELAY = 40;                                        // 送信間隔
+        public static int D_COMMERR_COMERRCD = -3;                                  // 通信エラー番号(装置でエラー発生)
+        public static int D_COMMERR_UNKNOWNCD = -4;                                 // 通信エラー番号(返事じゃない)
+        public static long D_PALSE_MAX = 0xFFFFF;                                   // 現在位置の最大パルス(5桁16進)
 
         ///<summary>
         /// 軸名変更フラグ
@@ -112,6 +115,44 @@ namespace XA_PB4
             Axis3,
             Axis4,
             Num,
+        }
+
+        // 表示単位
+        public enum SizeUnit
+        {
+            Pulse = 0,
+            Millimeter,
+        }
+
+        // PG種別
+        public enum PGType
+        {
+            PG = 1,
+        }
+
+        // 文字列リソース番号
+        public enum RESSTRNO
+        {
+            UNIT_PULSE = 6,
+            GUIDE_RANGE = 50,
+            GUIDE_RANGE_WAVE = 51,
+            GUIDE_MM = 52,
+            GUIDE_PULSE = 53,
+            GUIDE_COMMENT = 58,
+            GUIDE_SELECT_H = 326,
+            GUIDE_OUTPUT_HEX = 327,
+            GUIDE_OUTPUT_ON = 328,
+            GUIDE_OUTPUT_SHORT = 329,
+            GUIDE_OUTPUT_OFF = 332,
+            STR_ERR = 415,
+            GUIDE_OUTPUT_OPTION = 716,
+            STR_READ_POSDATA = 3243,
+            STR_WRITE_POSDATA = 3244,
+            STR_REMAIN = 3245,
+            STR_SECS = 3246,
+            STR_DATAREAD_CANCELED = 3247,
+            GUIDE_SPEED_UNIT = 3248,
+            GUIDE_ACC_UNIT = 3249,
         }
 
         // アクチュエータ動作モード
@@ -273,7 +314,7 @@ namespace XA_PB4
         // モニタータブ
         public enum MonitorTab
         {
-            IO = 0,
+            IoCurrent = 0,
             Variable,
             Program,
         }
@@ -1553,6 +1594,11 @@ namespace XA_PB4
         /// </summary>
         public class Parameter
         {
+            public enum enmWideSlider { NotUse = 0, Use = 1 }                  // ワイドスライダ
+            public enum enmEmgLogic { EmgLogicA = 0, EmgLogicB = 1 }            // EMGロジック
+            public enum enmOutMode { SMA_NPB = 0, EDS_NP = 1 }                  // 出力モード
+            public enum enmAutoHome { Off = 0, On = 1 }                         // 自動ホーム復帰
+
             public Int64 nAutoPrg;                                              // 自動プログラム
             public Int64 nAxis;                                                 // 軸番号
             public Int64 nEMGLogic;                                             // EMGロジック

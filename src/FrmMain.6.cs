@@ -1,12 +1,9 @@
 using C1.Win.C1FlexGrid;
-using C1.Win.C1FlexGrid.Util;
-using Microsoft.VisualBasic.PowerPacks;
 using System;
 using System.Collections;
 using System.Diagnostics;
 using System.Threading;
 using System.Windows.Forms;
-using C1.Win;
 
 namespace XA_PB4
 {

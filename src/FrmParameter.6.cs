@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Xml.XPath;
 using C1.Win.C1FlexGrid;
-using C1.Win.C1FlexGrid.Util;
 
 
 namespace XA_PB4

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using C1.Win.C1FlexGrid.Util;
 using C1.Win.C1FlexGrid;
 using Microsoft.VisualBasic;
 

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
-using Microsoft.VisualBasic.PowerPacks;
 using System.IO.Ports;
 
 namespace XA_PB4
@@ -38,19 +37,19 @@ namespace XA_PB4
             //軸データとカラム番号設定
             if (1 <= e.Col && e.Col <= 3)
             {
-                nAxisData = (int)(Common.PosRowData.Axis1);
+                nAxisData = (int)(Common.AxisNo.Axis1);
             }
             if (4 <= e.Col && e.Col <= 6)
             {
-                nAxisData = (int)(Common.PosRowData.Axis2);
+                nAxisData = (int)(Common.AxisNo.Axis2);
             }
             if (7 <= e.Col && e.Col <= 9)
             {
-                nAxisData = (int)(Common.PosRowData.Axis3);
+                nAxisData = (int)(Common.AxisNo.Axis3);
             }
             if (10 <= e.Col && e.Col <= 12)
             {
-                nAxisData = (int)(Common.PosRowData.Axis4);
+                nAxisData = (int)(Common.AxisNo.Axis4);
             }
 
             // An empty entry is rejected in every column except Comment, so only a comment can be
@@ -225,14 +224,14 @@ namespace XA_PB4
                         break;
                     //H情報
                     case (int)Common.PosColumn.H:
-                        if (int.Parse(flgdData.Editor.Text) < 0 || int.Parse(flgdData.Editor.Text) > ((Common.DeviceData)Common.g_AxisDataList[(int)Common.PosRowData.Axis1]).nDevMaxH)
+                        if (int.Parse(flgdData.Editor.Text) < 0 || int.Parse(flgdData.Editor.Text) > ((Common.DeviceData)Common.g_AxisDataList[(int)Common.AxisNo.Axis1]).nDevMaxH)
                         {
                             bValuecheck = false;
                         }
                         break;
                     //OUT情報
                     case (int)Common.PosColumn.OUT:
-                        if (int.Parse(flgdData.Editor.Text) < 0 || int.Parse(flgdData.Editor.Text) > ((Common.DeviceData)Common.g_AxisDataList[(int)Common.PosRowData.Axis1]).nDevMaxOUT)
+                        if (int.Parse(flgdData.Editor.Text) < 0 || int.Parse(flgdData.Editor.Text) > ((Common.DeviceData)Common.g_AxisDataList[(int)Common.AxisNo.Axis1]).nDevMaxOUT)
                         {
                             bValuecheck = false;
                         }
@@ -632,7 +631,7 @@ namespace XA_PB4
                 string strLead = "";
                 string strAxis = "";
 
-                Common.DeviceData ddDeviceData = (Common.DeviceData)Common.g_AxisDataList[(int)Common.PosRowData.Axis1];
+                Common.DeviceData ddDeviceData = (Common.DeviceData)Common.g_AxisDataList[(int)Common.AxisNo.Axis1];
 
                 m_pParent.lblStatus.Text = strGuide;
                 m_pParent.lblPulsePerMm.Text = strLead;
@@ -651,22 +650,22 @@ namespace XA_PB4
                         if ((int)Common.PosColumn.Axis1 == flgdData.Col)
                         {
                             ddDeviceData = (Common.DeviceData)Common.g_AxisDataList[0];
-                            strAxis = ((int)Common.PosRowData.Axis1 + 1).ToString();
+                            strAxis = ((int)Common.AxisNo.Axis1 + 1).ToString();
                         }
                         else if ((int)Common.PosColumn.Axis2 == flgdData.Col)
                         {
                             ddDeviceData = (Common.DeviceData)Common.g_AxisDataList[1];
-                            strAxis = ((int)Common.PosRowData.Axis2 + 1).ToString();
+                            strAxis = ((int)Common.AxisNo.Axis2 + 1).ToString();
                         }
                         else if ((int)Common.PosColumn.Axis3 == flgdData.Col)
                         {
                             ddDeviceData = (Common.DeviceData)Common.g_AxisDataList[2];
-                            strAxis = ((int)Common.PosRowData.Axis3 + 1).ToString();
+                            strAxis = ((int)Common.AxisNo.Axis3 + 1).ToString();
                         }
                         else if ((int)Common.PosColumn.Axis4 == flgdData.Col)
                         {
                             ddDeviceData = (Common.DeviceData)Common.g_AxisDataList[3];
-                            strAxis = ((int)Common.PosRowData.Axis4 + 1).ToString();
+                            strAxis = ((int)Common.AxisNo.Axis4 + 1).ToString();
                         }
 
                         if (Common.g_SystemInfo.nDispMmUnit == 1)
@@ -694,19 +693,19 @@ namespace XA_PB4
                         string strUnit = "mm";
                         if (FrmMain.TypeR1)
                         {
-                            if (nAxisID == (int)Common.PosRowData.Axis1 + 1) strUnit = "deg";
+                            if (nAxisID == (int)Common.AxisNo.Axis1 + 1) strUnit = "deg";
                         }
                         if (FrmMain.TypeR2)
                         {
-                            if (nAxisID == (int)Common.PosRowData.Axis2 + 1) strUnit = "deg";
+                            if (nAxisID == (int)Common.AxisNo.Axis2 + 1) strUnit = "deg";
                         }
                         if (FrmMain.TypeR3)
                         {
-                            if (nAxisID == (int)Common.PosRowData.Axis3 + 1) strUnit = "deg";
+                            if (nAxisID == (int)Common.AxisNo.Axis3 + 1) strUnit = "deg";
                         }
                         if (FrmMain.TypeR4)
                         {
-                            if (nAxisID == (int)Common.PosRowData.Axis4 + 1) strUnit = "deg";
+                            if (nAxisID == (int)Common.AxisNo.Axis4 + 1) strUnit = "deg";
                         }
 
                         m_pParent.lblPulsePerMm.Text = "<" + strAxis + ">1" +

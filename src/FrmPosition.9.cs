@@ -1,7 +1,6 @@
 namespace XA_PB4
 {
     using C1.Win.C1FlexGrid;
-    using Microsoft.VisualBasic.PowerPacks;
     using System;
     using System.Runtime.CompilerServices;
     using System.Windows.Forms;

@@ -11,6 +11,10 @@ namespace XA_PB4
 	{
 		Point mousePoint;
 
+		private const int D_POS_DATA_ROW = 2;			// データ表示開始行(固定行数)
+		private const int D_AXIS_COL_WIDTH = 45;		// 速度・加速度列の幅
+		private const int D_AXIS_COL_WIDTH_VA = 75;		// 位置列の幅
+
 		FrmMain m_pParent;
 		/// <summary>
 		/// m_evStop requests the monitor thread to end. m_evComp is the matching completion event.

@@ -854,11 +854,11 @@ namespace XA_PB4
 		// 現在位置	
 		private long[]					m_nNowPulse = new long[4];
 		// IN データ
-		private bool[]					m_bInputData = new bool[(int)Common.InputNum.Max];
+		private bool[]					m_bInputData = new bool[(int)Common.InputCh.Num];
 		// OUT データ	
-		private bool[]					m_bOutputData = new bool[(int)Common.OutputNum.Max];
+		private bool[]					m_bOutputData = new bool[(int)Common.OutputCh.Num];
 		// 書き込みOUT データ
-		private bool[]					m_bWriteOutData = new bool[(int)Common.OutputNum.Max];
+		private bool[]					m_bWriteOutData = new bool[(int)Common.OutputCh.Num];
 
 		/// <summary>
 		/// Set on the UI thread by double-clicks and digit entry, and cleared by the monitor thread
@@ -1097,22 +1097,22 @@ namespace XA_PB4
 			// A row outside the enum cases changes nothing, but m_bUpdate is still set. The
 			// unchanged copy is then written.
 			switch((Common.OutputDisp1)flgdOutput1.Row ) {
-				case Common.OutputDisp1.OUT1: m_bWriteOutData[(int)Common.OutputNum.OUT1] = !m_bWriteOutData[(int)Common.OutputNum.OUT1]; break;
-				case Common.OutputDisp1.OUT2: m_bWriteOutData[(int)Common.OutputNum.OUT2] = !m_bWriteOutData[(int)Common.OutputNum.OUT2]; break;
-				case Common.OutputDisp1.OUT3: m_bWriteOutData[(int)Common.OutputNum.OUT3] = !m_bWriteOutData[(int)Common.OutputNum.OUT3]; break;
-				case Common.OutputDisp1.OUT4: m_bWriteOutData[(int)Common.OutputNum.OUT4] = !m_bWriteOutData[(int)Common.OutputNum.OUT4]; break;
-				case Common.OutputDisp1.OUT5: m_bWriteOutData[(int)Common.OutputNum.OUT5] = !m_bWriteOutData[(int)Common.OutputNum.OUT5]; break;
-				case Common.OutputDisp1.OUT6: m_bWriteOutData[(int)Common.OutputNum.OUT6] = !m_bWriteOutData[(int)Common.OutputNum.OUT6]; break;
-				case Common.OutputDisp1.OUT7: m_bWriteOutData[(int)Common.OutputNum.OUT7] = !m_bWriteOutData[(int)Common.OutputNum.OUT7]; break;
-				case Common.OutputDisp1.OUT8: m_bWriteOutData[(int)Common.OutputNum.OUT8] = !m_bWriteOutData[(int)Common.OutputNum.OUT8]; break;
-				case Common.OutputDisp1.OUT9: m_bWriteOutData[(int)Common.OutputNum.OUT9] = !m_bWriteOutData[(int)Common.OutputNum.OUT9]; break;
-				case Common.OutputDisp1.OUT10: m_bWriteOutData[(int)Common.OutputNum.OUT10] = !m_bWriteOutData[(int)Common.OutputNum.OUT10]; break;
-				case Common.OutputDisp1.OUT11: m_bWriteOutData[(int)Common.OutputNum.OUT11] = !m_bWriteOutData[(int)Common.OutputNum.OUT11]; break;
-				case Common.OutputDisp1.OUT12: m_bWriteOutData[(int)Common.OutputNum.OUT12] = !m_bWriteOutData[(int)Common.OutputNum.OUT12]; break;
-				case Common.OutputDisp1.OUT13: m_bWriteOutData[(int)Common.OutputNum.OUT13] = !m_bWriteOutData[(int)Common.OutputNum.OUT13]; break;
-				case Common.OutputDisp1.OUT14: m_bWriteOutData[(int)Common.OutputNum.OUT14] = !m_bWriteOutData[(int)Common.OutputNum.OUT14]; break;
-				case Common.OutputDisp1.OUT15: m_bWriteOutData[(int)Common.OutputNum.OUT15] = !m_bWriteOutData[(int)Common.OutputNum.OUT15]; break;
-				case Common.OutputDisp1.OUT16: m_bWriteOutData[(int)Common.OutputNum.OUT16] = !m_bWriteOutData[(int)Common.OutputNum.OUT16]; break;
+				case Common.OutputDisp1.OUT1: m_bWriteOutData[(int)Common.OutputCh.OUT1] = !m_bWriteOutData[(int)Common.OutputCh.OUT1]; break;
+				case Common.OutputDisp1.OUT2: m_bWriteOutData[(int)Common.OutputCh.OUT2] = !m_bWriteOutData[(int)Common.OutputCh.OUT2]; break;
+				case Common.OutputDisp1.OUT3: m_bWriteOutData[(int)Common.OutputCh.OUT3] = !m_bWriteOutData[(int)Common.OutputCh.OUT3]; break;
+				case Common.OutputDisp1.OUT4: m_bWriteOutData[(int)Common.OutputCh.OUT4] = !m_bWriteOutData[(int)Common.OutputCh.OUT4]; break;
+				case Common.OutputDisp1.OUT5: m_bWriteOutData[(int)Common.OutputCh.OUT5] = !m_bWriteOutData[(int)Common.OutputCh.OUT5]; break;
+				case Common.OutputDisp1.OUT6: m_bWriteOutData[(int)Common.OutputCh.OUT6] = !m_bWriteOutData[(int)Common.OutputCh.OUT6]; break;
+				case Common.OutputDisp1.OUT7: m_bWriteOutData[(int)Common.OutputCh.OUT7] = !m_bWriteOutData[(int)Common.OutputCh.OUT7]; break;
+				case Common.OutputDisp1.OUT8: m_bWriteOutData[(int)Common.OutputCh.OUT8] = !m_bWriteOutData[(int)Common.OutputCh.OUT8]; break;
+				case Common.OutputDisp1.OUT9: m_bWriteOutData[(int)Common.OutputCh.OUT9] = !m_bWriteOutData[(int)Common.OutputCh.OUT9]; break;
+				case Common.OutputDisp1.OUT10: m_bWriteOutData[(int)Common.OutputCh.OUT10] = !m_bWriteOutData[(int)Common.OutputCh.OUT10]; break;
+				case Common.OutputDisp1.OUT11: m_bWriteOutData[(int)Common.OutputCh.OUT11] = !m_bWriteOutData[(int)Common.OutputCh.OUT11]; break;
+				case Common.OutputDisp1.OUT12: m_bWriteOutData[(int)Common.OutputCh.OUT12] = !m_bWriteOutData[(int)Common.OutputCh.OUT12]; break;
+				case Common.OutputDisp1.OUT13: m_bWriteOutData[(int)Common.OutputCh.OUT13] = !m_bWriteOutData[(int)Common.OutputCh.OUT13]; break;
+				case Common.OutputDisp1.OUT14: m_bWriteOutData[(int)Common.OutputCh.OUT14] = !m_bWriteOutData[(int)Common.OutputCh.OUT14]; break;
+				case Common.OutputDisp1.OUT15: m_bWriteOutData[(int)Common.OutputCh.OUT15] = !m_bWriteOutData[(int)Common.OutputCh.OUT15]; break;
+				case Common.OutputDisp1.OUT16: m_bWriteOutData[(int)Common.OutputCh.OUT16] = !m_bWriteOutData[(int)Common.OutputCh.OUT16]; break;
 			}
 			// The monitor thread writes the change on its next pass and then clears the flag.
 			m_bUpdate = true;
@@ -1129,10 +1129,10 @@ namespace XA_PB4
 			m_bWriteOutData = (bool[])m_bOutputData.Clone();
 
 			switch((Common.OutputDisp2)flgdOutput2.Row) {
-				case Common.OutputDisp2.ALM: m_bWriteOutData[(int)Common.OutputNum.ALM] = !m_bWriteOutData[(int)Common.OutputNum.ALM]; break;
-				case Common.OutputDisp2.RDY: m_bWriteOutData[(int)Common.OutputNum.RDY] = !m_bWriteOutData[(int)Common.OutputNum.RDY]; break;
-				case Common.OutputDisp2.IN_P: m_bWriteOutData[(int)Common.OutputNum.IN_P] = !m_bWriteOutData[(int)Common.OutputNum.IN_P]; break;
-				case Common.OutputDisp2.HCOMP: m_bWriteOutData[(int)Common.OutputNum.HCOMP] = !m_bWriteOutData[(int)Common.OutputNum.HCOMP]; break;
+				case Common.OutputDisp2.ALM: m_bWriteOutData[(int)Common.OutputCh.ALM] = !m_bWriteOutData[(int)Common.OutputCh.ALM]; break;
+				case Common.OutputDisp2.RDY: m_bWriteOutData[(int)Common.OutputCh.RDY] = !m_bWriteOutData[(int)Common.OutputCh.RDY]; break;
+				case Common.OutputDisp2.IN_P: m_bWriteOutData[(int)Common.OutputCh.IN_P] = !m_bWriteOutData[(int)Common.OutputCh.IN_P]; break;
+				case Common.OutputDisp2.HCOMP: m_bWriteOutData[(int)Common.OutputCh.HCOMP] = !m_bWriteOutData[(int)Common.OutputCh.HCOMP]; break;
 			}
 			m_bUpdate = true;
 		}
@@ -1323,112 +1323,112 @@ namespace XA_PB4
 
 			// ------------------------------------------------------------
 			// INPUTの表示
-			if( m_bInputData[(int)Common.InputNum.IP1] ) {
+			if( m_bInputData[(int)Common.InputCh.IN1] ) {
 				sDisp = Common.GetResourceStr(3216);
 			} else {
 				sDisp = "-";
 			}
 			flgdInput1.SetData(0, 1, sDisp);
 			
-			if( m_bInputData[(int)Common.InputNum.IP2] ) {
+			if( m_bInputData[(int)Common.InputCh.IN2] ) {
 				sDisp = Common.GetResourceStr(3216);
 			} else {
 				sDisp = "-";
 			}
 			flgdInput1.SetData(1, 1, sDisp);
 
-			if( m_bInputData[(int)Common.InputNum.IP4] ) {
+			if( m_bInputData[(int)Common.InputCh.IN3] ) {
 				sDisp = Common.GetResourceStr(3216);
 			} else {
 				sDisp = "-";
 			}
 			flgdInput1.SetData(2, 1, sDisp);
 
-			if( m_bInputData[(int)Common.InputNum.IP8] ) {
+			if( m_bInputData[(int)Common.InputCh.IN4] ) {
 				sDisp = Common.GetResourceStr(3216);
 			} else {
 				sDisp = "-";
 			}
 			flgdInput1.SetData(3, 1, sDisp);
 
-			if( m_bInputData[(int)Common.InputNum.IP10] ) {
+			if( m_bInputData[(int)Common.InputCh.IN5] ) {
 				sDisp = Common.GetResourceStr(3216);
 			} else {
 				sDisp = "-";
 			}
 			flgdInput1.SetData(4, 1, sDisp);
 
-			if( m_bInputData[(int)Common.InputNum.IP20] ) {
+			if( m_bInputData[(int)Common.InputCh.IN6] ) {
 				sDisp = Common.GetResourceStr(3216);
 			} else {
 				sDisp = "-";
 			}
 			flgdInput1.SetData(5, 1, sDisp);
 
-			if( m_bInputData[(int)Common.InputNum.IP40] ) {
+			if( m_bInputData[(int)Common.InputCh.IN7] ) {
 				sDisp = Common.GetResourceStr(3216);
 			} else {
 				sDisp = "-";
 			}
 			flgdInput1.SetData(6, 1, sDisp);
 
-			if( m_bInputData[(int)Common.InputNum.IP80] ) {
+			if( m_bInputData[(int)Common.InputCh.IN8] ) {
 				sDisp = Common.GetResourceStr(3216);
 			} else {
 				sDisp = "-";
 			}
 			flgdInput1.SetData(7, 1, sDisp);
 
-			if( m_bInputData[(int)Common.InputNum.IP100] ) {
+			if( m_bInputData[(int)Common.InputCh.IN9] ) {
 				sDisp = Common.GetResourceStr(3216);
 			} else {
 				sDisp = "-";
 			}
 			flgdInput1.SetData(8, 1, sDisp);
 
-			if( m_bInputData[(int)Common.InputNum.IP200] ) {
+			if( m_bInputData[(int)Common.InputCh.IN10] ) {
 				sDisp = Common.GetResourceStr(3216);
 			} else {
 				sDisp = "-";
 			}
 			flgdInput1.SetData(9, 1, sDisp);
 
-			if( m_bInputData[(int)Common.InputNum.IP400] ) {
+			if( m_bInputData[(int)Common.InputCh.IN11] ) {
 				sDisp = Common.GetResourceStr(3216);
 			} else {
 				sDisp = "-";
 			}
 			flgdInput1.SetData(10, 1, sDisp);
 
-			if( m_bInputData[(int)Common.InputNum.IP800] ) {
+			if( m_bInputData[(int)Common.InputCh.IN12] ) {
 				sDisp = Common.GetResourceStr(3216);
 			} else {
 				sDisp = "-";
 			}
 			flgdInput1.SetData(11, 1, sDisp);
 
-			if( m_bInputData[(int)Common.InputNum.IP1000] ) {
+			if( m_bInputData[(int)Common.InputCh.IN13] ) {
 				sDisp = Common.GetResourceStr(3216);
 			} else {
 				sDisp = "-";
 			}
 			flgdInput1.SetData(12, 1, sDisp);
 
-			if( m_bInputData[(int)Common.InputNum.IP2000] ) {
+			if( m_bInputData[(int)Common.InputCh.IN14] ) {
 				sDisp = Common.GetResourceStr(3216);
 			} else {
 				sDisp = "-";
 			}
 			flgdInput1.SetData(13, 1, sDisp);
 
-			if( m_bInputData[(int)Common.InputNum.IP4000] ) {
+			if( m_bInputData[(int)Common.InputCh.IN15] ) {
 				sDisp = Common.GetResourceStr(3216);
 			} else {
 				sDisp = "-";
 			}
 			flgdInput1.SetData(14, 1, sDisp);
 
-			if( m_bInputData[(int)Common.InputNum.IP8000] ) {
+			if( m_bInputData[(int)Common.InputCh.IN16] ) {
 				sDisp = Common.GetResourceStr(3216);
 			} else {
 				sDisp = "-";
@@ -1525,35 +1525,35 @@ namespace XA_PB4
 				lblBCD_4.ForeColor = System.Drawing.Color.Black;
 			}
 
-			if( m_bInputData[(int)Common.InputNum.START] ) {
+			if( m_bInputData[(int)Common.InputCh.RES] ) {
 				sDisp = Common.GetResourceStr(3216);
 			} else {
 				sDisp = "-";
 			}
 			flgdInput2.SetData(0, 1, sDisp);
 
-			if( m_bInputData[(int)Common.InputNum.IP_POWER] ) {
+			if( m_bInputData[(int)Common.InputCh.STB] ) {
 				sDisp = Common.GetResourceStr(3216);
 			} else {
 				sDisp = "-";
 			}
 			flgdInput2.SetData(1, 1, sDisp);
 
-			if( m_bInputData[(int)Common.InputNum.HOME] ) {
+			if( m_bInputData[(int)Common.InputCh.HOME] ) {
 				sDisp = Common.GetResourceStr(3216);
 			} else {
 				sDisp = "-";
 			}
 			flgdInput2.SetData(2, 1, sDisp);
 
-			if( m_bInputData[(int)Common.InputNum.PAUSE] ) {
+			if( m_bInputData[(int)Common.InputCh.PAUSE] ) {
 				sDisp = Common.GetResourceStr(3216);
 			} else {
 				sDisp = "-";
 			}
 			flgdInput2.SetData(3, 1, sDisp);
 
-			if( m_bInputData[(int)Common.InputNum.STOP] ) {
+			if( m_bInputData[(int)Common.InputCh.STOP] ) {
 				sDisp = Common.GetResourceStr(3216);
 			} else {
 				sDisp = "-";
@@ -1563,7 +1563,7 @@ namespace XA_PB4
 			for( int i = 0; i < 4; i++ ) {
 				// Row i reads the input at index HOME_LS1 minus i, so the four home-switch inputs
 				// are taken at descending indexes starting from HOME_LS1.
-				if( m_bInputData[(int)Common.InputNum.HOME_LS1 - i] ) {
+				if( m_bInputData[(int)Common.InputCh.LS1 - i] ) {
 					sDisp = Common.GetResourceStr(3216);
 				} else {
 					sDisp = "-";
@@ -1572,112 +1572,112 @@ namespace XA_PB4
 			}
 
 			// OUTPUTの表示
-			if( m_bOutputData[(int)Common.OutputNum.OUT1] ) {
+			if( m_bOutputData[(int)Common.OutputCh.OUT1] ) {
 				sDisp = Common.GetResourceStr(3216);
 			} else {
 				sDisp = "-";
 			}
 			flgdOutput1.SetData(0, 1, sDisp);
 
-			if( m_bOutputData[(int)Common.OutputNum.OUT2] ) {
+			if( m_bOutputData[(int)Common.OutputCh.OUT2] ) {
 				sDisp = Common.GetResourceStr(3216);
 			} else {
 				sDisp = "-";
 			}
 			flgdOutput1.SetData(1, 1, sDisp);
 
-			if( m_bOutputData[(int)Common.OutputNum.OUT3] ) {
+			if( m_bOutputData[(int)Common.OutputCh.OUT3] ) {
 				sDisp = Common.GetResourceStr(3216);
 			} else {
 				sDisp = "-";
 			}
 			flgdOutput1.SetData(2, 1, sDisp);
 
-			if( m_bOutputData[(int)Common.OutputNum.OUT4] ) {
+			if( m_bOutputData[(int)Common.OutputCh.OUT4] ) {
 				sDisp = Common.GetResourceStr(3216);
 			} else {
 				sDisp = "-";
 			}
 			flgdOutput1.SetData(3, 1, sDisp);
 
-			if( m_bOutputData[(int)Common.OutputNum.OUT5] ) {
+			if( m_bOutputData[(int)Common.OutputCh.OUT5] ) {
 				sDisp = Common.GetResourceStr(3216);
 			} else {
 				sDisp = "-";
 			}
 			flgdOutput1.SetData(4, 1, sDisp);
 
-			if( m_bOutputData[(int)Common.OutputNum.OUT6] ) {
+			if( m_bOutputData[(int)Common.OutputCh.OUT6] ) {
 				sDisp = Common.GetResourceStr(3216);
 			} else {
 				sDisp = "-";
 			}
 			flgdOutput1.SetData(5, 1, sDisp);
 
-			if( m_bOutputData[(int)Common.OutputNum.OUT7] ) {
+			if( m_bOutputData[(int)Common.OutputCh.OUT7] ) {
 				sDisp = Common.GetResourceStr(3216);
 			} else {
 				sDisp = "-";
 			}
 			flgdOutput1.SetData(6, 1, sDisp);
 
-			if( m_bOutputData[(int)Common.OutputNum.OUT8] ) {
+			if( m_bOutputData[(int)Common.OutputCh.OUT8] ) {
 				sDisp = Common.GetResourceStr(3216);
 			} else {
 				sDisp = "-";
 			}
 			flgdOutput1.SetData(7, 1, sDisp);
 
-			if( m_bOutputData[(int)Common.OutputNum.OUT9] ) {
+			if( m_bOutputData[(int)Common.OutputCh.OUT9] ) {
 				sDisp = Common.GetResourceStr(3216);
 			} else {
 				sDisp = "-";
 			}
 			flgdOutput1.SetData(8, 1, sDisp);
 
-			if( m_bOutputData[(int)Common.OutputNum.OUT10] ) {
+			if( m_bOutputData[(int)Common.OutputCh.OUT10] ) {
 				sDisp = Common.GetResourceStr(3216);
 			} else {
 				sDisp = "-";
 			}
 			flgdOutput1.SetData(9, 1, sDisp);
 
-			if( m_bOutputData[(int)Common.OutputNum.OUT11] ) {
+			if( m_bOutputData[(int)Common.OutputCh.OUT11] ) {
 				sDisp = Common.GetResourceStr(3216);
 			} else {
 				sDisp = "-";
 			}
 			flgdOutput1.SetData(10, 1, sDisp);
 
-			if( m_bOutputData[(int)Common.OutputNum.OUT12] ) {
+			if( m_bOutputData[(int)Common.OutputCh.OUT12] ) {
 				sDisp = Common.GetResourceStr(3216);
 			} else {
 				sDisp = "-";
 			}
 			flgdOutput1.SetData(11, 1, sDisp);
 
-			if( m_bOutputData[(int)Common.OutputNum.OUT13] ) {
+			if( m_bOutputData[(int)Common.OutputCh.OUT13] ) {
 				sDisp = Common.GetResourceStr(3216);
 			} else {
 				sDisp = "-";
 			}
 			flgdOutput1.SetData(12, 1, sDisp);
 
-			if( m_bOutputData[(int)Common.OutputNum.OUT14] ) {
+			if( m_bOutputData[(int)Common.OutputCh.OUT14] ) {
 				sDisp = Common.GetResourceStr(3216);
 			} else {
 				sDisp = "-";
 			}
 			flgdOutput1.SetData(13, 1, sDisp);
 
-			if( m_bOutputData[(int)Common.OutputNum.OUT15] ) {
+			if( m_bOutputData[(int)Common.OutputCh.OUT15] ) {
 				sDisp = Common.GetResourceStr(3216);
 			} else {
 				sDisp = "-";
 			}
 			flgdOutput1.SetData(14, 1, sDisp);
 
-			if( m_bOutputData[(int)Common.OutputNum.OUT16] ) {
+			if( m_bOutputData[(int)Common.OutputCh.OUT16] ) {
 				sDisp = Common.GetResourceStr(3216);
 			} else {
 				sDisp = "-";
@@ -1768,28 +1768,28 @@ namespace XA_PB4
 
 
 
-			if( m_bOutputData[(int)Common.OutputNum.ALM] ) {
+			if( m_bOutputData[(int)Common.OutputCh.ALM] ) {
 				sDisp = Common.GetResourceStr(3216);
 			} else {
 				sDisp = "-";
 			}
 			flgdOutput2.SetData(0, 1, sDisp);
 
-			if( m_bOutputData[(int)Common.OutputNum.RDY] ) {
+			if( m_bOutputData[(int)Common.OutputCh.RDY] ) {
 				sDisp = Common.GetResourceStr(3216);
 			} else {
 				sDisp = "-";
 			}
 			flgdOutput2.SetData(1, 1, sDisp);
 
-			if( m_bOutputData[(int)Common.OutputNum.IN_P] ) {
+			if( m_bOutputData[(int)Common.OutputCh.IN_P] ) {
 				sDisp = Common.GetResourceStr(3216);
 			} else {
 				sDisp = "-";
 			}
 			flgdOutput2.SetData(3, 1, sDisp);
 
-			if( m_bOutputData[(int)Common.OutputNum.HCOMP] ) {
+			if( m_bOutputData[(int)Common.OutputCh.HCOMP] ) {
 				sDisp = Common.GetResourceStr(3216);
 			} else {
 				sDisp = "-";
@@ -2128,14 +2128,14 @@ namespace XA_PB4
 					}
 
 					// 書き込む配列に保存
-					m_bWriteOutData[(int)Common.OutputNum.OUT1] = outdata[15];
-					m_bWriteOutData[(int)Common.OutputNum.OUT2] = outdata[14];
-					m_bWriteOutData[(int)Common.OutputNum.OUT3] = outdata[13];
-					m_bWriteOutData[(int)Common.OutputNum.OUT4] = outdata[12];
+					m_bWriteOutData[(int)Common.OutputCh.OUT1] = outdata[15];
+					m_bWriteOutData[(int)Common.OutputCh.OUT2] = outdata[14];
+					m_bWriteOutData[(int)Common.OutputCh.OUT3] = outdata[13];
+					m_bWriteOutData[(int)Common.OutputCh.OUT4] = outdata[12];
 
 					string sDisp;
 					// フレックスグリッドに入力された2進数(1bit)を表示
-					if( m_bWriteOutData[(int)Common.OutputNum.OUT1] ) {
+					if( m_bWriteOutData[(int)Common.OutputCh.OUT1] ) {
 						sDisp = Common.GetResourceStr(3216);
 					} else {
 						sDisp = "-";
@@ -2144,21 +2144,21 @@ namespace XA_PB4
 					// stopped on Enter and will not refresh until it is restarted below.
 					flgdOutput1.SetData(0, 1, sDisp);
 
-					if( m_bWriteOutData[(int)Common.OutputNum.OUT2] ) {
+					if( m_bWriteOutData[(int)Common.OutputCh.OUT2] ) {
 						sDisp = Common.GetResourceStr(3216);
 					} else {
 						sDisp = "-";
 					}
 					flgdOutput1.SetData(1, 1, sDisp);
 
-					if( m_bWriteOutData[(int)Common.OutputNum.OUT3] ) {
+					if( m_bWriteOutData[(int)Common.OutputCh.OUT3] ) {
 						sDisp = Common.GetResourceStr(3216);
 					} else {
 						sDisp = "-";
 					}
 					flgdOutput1.SetData(2, 1, sDisp);
 
-					if( m_bWriteOutData[(int)Common.OutputNum.OUT4] ) {
+					if( m_bWriteOutData[(int)Common.OutputCh.OUT4] ) {
 						sDisp = Common.GetResourceStr(3216);
 					} else {
 						sDisp = "-";
@@ -2222,35 +2222,35 @@ namespace XA_PB4
 					}
 
 					// 書き込む配列に保存
-					m_bWriteOutData[(int)Common.OutputNum.OUT5] = outdata[11];
-					m_bWriteOutData[(int)Common.OutputNum.OUT6] = outdata[10];
-					m_bWriteOutData[(int)Common.OutputNum.OUT7] = outdata[9];
-					m_bWriteOutData[(int)Common.OutputNum.OUT8] = outdata[8];
+					m_bWriteOutData[(int)Common.OutputCh.OUT5] = outdata[11];
+					m_bWriteOutData[(int)Common.OutputCh.OUT6] = outdata[10];
+					m_bWriteOutData[(int)Common.OutputCh.OUT7] = outdata[9];
+					m_bWriteOutData[(int)Common.OutputCh.OUT8] = outdata[8];
 
 					// フレックスグリッドに入力された2進数(1bit)を表示
 					string sDisp;
-					if( m_bWriteOutData[(int)Common.OutputNum.OUT5] ) {
+					if( m_bWriteOutData[(int)Common.OutputCh.OUT5] ) {
 						sDisp = Common.GetResourceStr(3216);
 					} else {
 						sDisp = "-";
 					}
 					flgdOutput1.SetData(4, 1, sDisp);
 
-					if( m_bWriteOutData[(int)Common.OutputNum.OUT6] ) {
+					if( m_bWriteOutData[(int)Common.OutputCh.OUT6] ) {
 						sDisp = Common.GetResourceStr(3216);
 					} else {
 						sDisp = "-";
 					}
 					flgdOutput1.SetData(5, 1, sDisp);
 
-					if( m_bWriteOutData[(int)Common.OutputNum.OUT7] ) {
+					if( m_bWriteOutData[(int)Common.OutputCh.OUT7] ) {
 						sDisp = Common.GetResourceStr(3216);
 					} else {
 						sDisp = "-";
 					}
 					flgdOutput1.SetData(6, 1, sDisp);
 
-					if( m_bWriteOutData[(int)Common.OutputNum.OUT8] ) {
+					if( m_bWriteOutData[(int)Common.OutputCh.OUT8] ) {
 						sDisp = Common.GetResourceStr(3216);
 					} else {
 						sDisp = "-";
@@ -2313,35 +2313,35 @@ namespace XA_PB4
 					}
 
 					// 書き込む配列に保存
-					m_bWriteOutData[(int)Common.OutputNum.OUT9] = outdata[7];
-					m_bWriteOutData[(int)Common.OutputNum.OUT10] = outdata[6];
-					m_bWriteOutData[(int)Common.OutputNum.OUT11] = outdata[5];
-					m_bWriteOutData[(int)Common.OutputNum.OUT12] = outdata[4];
+					m_bWriteOutData[(int)Common.OutputCh.OUT9] = outdata[7];
+					m_bWriteOutData[(int)Common.OutputCh.OUT10] = outdata[6];
+					m_bWriteOutData[(int)Common.OutputCh.OUT11] = outdata[5];
+					m_bWriteOutData[(int)Common.OutputCh.OUT12] = outdata[4];
 
 					// フレックスグリッドに入力された2進数(1bit)を表示
 					string sDisp;
-					if( m_bWriteOutData[(int)Common.OutputNum.OUT9] ) {
+					if( m_bWriteOutData[(int)Common.OutputCh.OUT9] ) {
 						sDisp = Common.GetResourceStr(3216);
 					} else {
 						sDisp = "-";
 					}
 					flgdOutput1.SetData(8, 1, sDisp);
 
-					if( m_bWriteOutData[(int)Common.OutputNum.OUT10] ) {
+					if( m_bWriteOutData[(int)Common.OutputCh.OUT10] ) {
 						sDisp = Common.GetResourceStr(3216);
 					} else {
 						sDisp = "-";
 					}
 					flgdOutput1.SetData(9, 1, sDisp);
 
-					if( m_bWriteOutData[(int)Common.OutputNum.OUT11] ) {
+					if( m_bWriteOutData[(int)Common.OutputCh.OUT11] ) {
 						sDisp = Common.GetResourceStr(3216);
 					} else {
 						sDisp = "-";
 					}
 					flgdOutput1.SetData(10, 1, sDisp);
 
-					if( m_bWriteOutData[(int)Common.OutputNum.OUT12] ) {
+					if( m_bWriteOutData[(int)Common.OutputCh.OUT12] ) {
 						sDisp = Common.GetResourceStr(3216);
 					} else {
 						sDisp = "-";
@@ -2402,35 +2402,35 @@ namespace XA_PB4
 					}
 
 					// 書き込む配列に保存
-					m_bWriteOutData[(int)Common.OutputNum.OUT13] = outdata[3];
-					m_bWriteOutData[(int)Common.OutputNum.OUT14] = outdata[2];
-					m_bWriteOutData[(int)Common.OutputNum.OUT15] = outdata[1];
-					m_bWriteOutData[(int)Common.OutputNum.OUT16] = outdata[0];
+					m_bWriteOutData[(int)Common.OutputCh.OUT13] = outdata[3];
+					m_bWriteOutData[(int)Common.OutputCh.OUT14] = outdata[2];
+					m_bWriteOutData[(int)Common.OutputCh.OUT15] = outdata[1];
+					m_bWriteOutData[(int)Common.OutputCh.OUT16] = outdata[0];
 
 					// フレックスグリッドに入力された2進数(1bit)を表示
 					string sDisp;
-					if( m_bWriteOutData[(int)Common.OutputNum.OUT13] ) {
+					if( m_bWriteOutData[(int)Common.OutputCh.OUT13] ) {
 						sDisp = Common.GetResourceStr(3216);
 					} else {
 						sDisp = "-";
 					}
 					flgdOutput1.SetData(12, 1, sDisp);
 
-					if( m_bWriteOutData[(int)Common.OutputNum.OUT14] ) {
+					if( m_bWriteOutData[(int)Common.OutputCh.OUT14] ) {
 						sDisp = Common.GetResourceStr(3216);
 					} else {
 						sDisp = "-";
 					}
 					flgdOutput1.SetData(13, 1, sDisp);
 
-					if( m_bWriteOutData[(int)Common.OutputNum.OUT15] ) {
+					if( m_bWriteOutData[(int)Common.OutputCh.OUT15] ) {
 						sDisp = Common.GetResourceStr(3216);
 					} else {
 						sDisp = "-";
 					}
 					flgdOutput1.SetData(14, 1, sDisp);
 
-					if( m_bWriteOutData[(int)Common.OutputNum.OUT16] ) {
+					if( m_bWriteOutData[(int)Common.OutputCh.OUT16] ) {
 						sDisp = Common.GetResourceStr(3216);
 					} else {
 						sDisp = "-";

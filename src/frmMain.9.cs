@@ -11,9 +11,6 @@ namespace XA_PB4
 	{
 		
 		#region Global
-		private delegate void ClearErrContentsDelegate();
-		private delegate void DispErrContentsDelegate(String p_strErrData);
-		private delegate void DispUnknownErrContentsDelegate(String p_strErrData);
 
 		#endregion Global
 
@@ -991,7 +988,7 @@ namespace XA_PB4
                                 {
                                     FrmParameter dlgParam = new FrmParameter(this);
                                     Common.Parameter stParam = new Common.Parameter();
-                                    if (dlgParam.ReadParamFile(ref stParam))
+                                    if (dlgParam.ReadParamFile(stParam))
                                     {
                                         // If the parameter file cannot be applied to the devices,
                                         // the device-file dialog is shown again.
