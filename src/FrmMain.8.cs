@@ -137,6 +137,8 @@ namespace XA_PB4
                             for (int i = 0; i < Common.D_MAX_AXIS_NUM; i++)
                             {
                                 ((Common.DeviceData)Common.g_AxisDataList[i]).Clear();			// 初期化
+                                // Clear resets the axis index to 0; it is set back so the INI keys at exit stay per axis.
+                                ((Common.DeviceData)Common.g_AxisDataList[i]).nAxisIdx = i;
                                 ((Common.DeviceData)Common.g_AxisDataList[i]).strDeviceName = arrRead[i];
                                 if (arrRead[i].Length > 0)
                                 {

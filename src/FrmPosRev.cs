@@ -706,6 +706,20 @@ namespace XA_PB4
                 float.TryParse(this.txtBasePosNo1Y.Text, out fBasePosNo1Y);
                 float.TryParse(this.txtBasePosNo2X.Text, out fBasePosNo2X);
                 float.TryParse(this.txtBasePosNo2Y.Text, out fBasePosNo2Y);
+                // The boxes show the display unit, the positions are held in mm.
+                if (Common.g_SystemInfo.nDispMmUnit == (int)Common.SizeUnit.Pulse)
+                {
+                    Common.DeviceData devX = (Common.DeviceData)Common.g_AxisDataList[GetAxisNo(Axis.X)];
+                    Common.DeviceData devY = (Common.DeviceData)Common.g_AxisDataList[GetAxisNo(Axis.Y)];
+                    fActBase1X = (float)Common.GetPulseToMm(devX, (long)fActBase1X);
+                    fActBase1Y = (float)Common.GetPulseToMm(devY, (long)fActBase1Y);
+                    fActBase2X = (float)Common.GetPulseToMm(devX, (long)fActBase2X);
+                    fActBase2Y = (float)Common.GetPulseToMm(devY, (long)fActBase2Y);
+                    fBasePosNo1X = (float)Common.GetPulseToMm(devX, (long)fBasePosNo1X);
+                    fBasePosNo1Y = (float)Common.GetPulseToMm(devY, (long)fBasePosNo1Y);
+                    fBasePosNo2X = (float)Common.GetPulseToMm(devX, (long)fBasePosNo2X);
+                    fBasePosNo2Y = (float)Common.GetPulseToMm(devY, (long)fBasePosNo2Y);
+                }
 
                 // The offset moves taught base point 1 onto measured base point 1. Example: taught
                 // (100,50) and measured (102,49) give offset (2,-1). That point becomes (0,0)

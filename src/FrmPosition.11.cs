@@ -448,6 +448,8 @@ namespace XA_PB4
                     // TargetPosNo gives the inclusive point range that was corrected. RevPosData
                     // gives the corrected positions for each axis.
                     FrmPosRev.clTargetPos stTargetPos = FrmPop.TargetPosNo;
+                    // RevPosData starts at StartIdx, the range at nStart.
+                    nCnt = stTargetPos.nStart - m_nStartIdx;
                     // 教示の対象になった軸
                     ArrayList alTargetAxisNo = FrmPop.SelectAxis;
 

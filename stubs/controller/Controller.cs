@@ -364,6 +364,7 @@ namespace ControllerStandIn
             x.Jog = 0;
             x.Moving = true;
             x.Homing = home;
+            x.Homed &= !home;   // 0RH reports homing done only once it has finished
         }
     }
 }

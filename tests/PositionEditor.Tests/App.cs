@@ -93,7 +93,10 @@ namespace XA_PB4.Tests
             m_controller = Process.Start(psi);
             string line = m_controller.StandardOutput.ReadLine();
             Assert.True(line != null && line.StartsWith("ready"), "the controller stand-in did not start");
-            AppDomain.CurrentDomain.ProcessExit += (s, e) => { try { m_controller.Kill(); } catch (Exception) { } };
+            // The test host runs the tests in an AppDomain of their own, which unloads at the end.
+            EventHandler stop = (s, e) => { try { m_controller.Kill(); } catch (Exception) { } };
+            AppDomain.CurrentDomain.DomainUnload += stop;
+            AppDomain.CurrentDomain.ProcessExit += stop;
         }
 
         /// <summary>Runs f on the UI thread and returns its result.</summary>
