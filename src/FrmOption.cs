@@ -249,7 +249,7 @@ public class FrmOption : System.Windows.Forms.Form {
 		Common.InitFormDisp(this);
 		
 		// 通信ポート
-		SetPortList();
+		FrmSelectPort.SetPortList(comboPortNo);
 		
 		// 演算方式 (CalcMethod 1 = rdoCalcUp)
 		if (Common.g_SystemInfo.nCalcMethod == 1) {
@@ -274,39 +274,7 @@ public class FrmOption : System.Windows.Forms.Form {
 		}
 		grpLang.Enabled = (Common.g_OsType == (int)Common.OS_Type.Japanese);
 	}
-	
-	///********************************************************************************
-	///<summary>
-	///通信ポートの一覧を設定（"COMn" の名前のポートと現在のポート）
-	///</summary>
-	///********************************************************************************
-	private void SetPortList() {
-		ArrayList arrPortNo = new ArrayList();
-		int nNo;
-		
-		// The caller strips "COM" and parses the rest, so only "COMn" names are listed.
-		foreach (string strPort in System.IO.Ports.SerialPort.GetPortNames()) {
-			if (strPort.StartsWith("COM") && int.TryParse(strPort.Substring(3), out nNo) && 0 < nNo) {
-				if (!arrPortNo.Contains(nNo)) {
-					arrPortNo.Add(nNo);
-				}
-			}
-		}
-		if (0 < Common.g_SystemInfo.nPort && !arrPortNo.Contains(Common.g_SystemInfo.nPort)) {
-			arrPortNo.Add(Common.g_SystemInfo.nPort);
-		}
-		arrPortNo.Sort();
-		
-		comboPortNo.Items.Clear();
-		foreach (int nPortNo in arrPortNo) {
-			comboPortNo.Items.Add("COM" + nPortNo.ToString());
-		}
-		
-		// The caller reads Items[SelectedIndex], so an item is always selected when there is one.
-		if (0 < comboPortNo.Items.Count) {
-			comboPortNo.SelectedIndex = Math.Max(arrPortNo.IndexOf(Common.g_SystemInfo.nPort), 0);
-		}
-	}
+
 }
 
 }

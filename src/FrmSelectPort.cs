@@ -123,7 +123,7 @@ public class FrmSelectPort : System.Windows.Forms.Form {
 		//フォームの集中化
 		Common.InitFormDisp(this);
 		
-		SetPortList();
+		SetPortList(comboPortNo);
 	}
 	
 	///********************************************************************************
@@ -131,7 +131,7 @@ public class FrmSelectPort : System.Windows.Forms.Form {
 	///通信ポートの一覧を設定（"COMn" の名前のポートと現在のポート）
 	///</summary>
 	///********************************************************************************
-	private void SetPortList() {
+	internal static void SetPortList(ComboBox comboPortNo) {
 		ArrayList arrPortNo = new ArrayList();
 		int nNo;
 		
