@@ -364,24 +364,24 @@ namespace XA_PB4
         public enum OutputDisp1
         {
             /// <summary>
-            /// Relative to OUT1, so these values are negative down to OUT16 = -15.
+            /// Grid row of each output in flgdOutput1: OUT1 is row 0 and OUT16 is row 15 (OutputCh counts down).
             /// </summary>
             OUT1 = (OutputCh.OUT1 - OutputCh.OUT1),
-            OUT2 = (OutputCh.OUT2 - OutputCh.OUT1),
-            OUT3 = (OutputCh.OUT3 - OutputCh.OUT1),
-            OUT4 = (OutputCh.OUT4 - OutputCh.OUT1),
-            OUT5 = (OutputCh.OUT5 - OutputCh.OUT1),
-            OUT6 = (OutputCh.OUT6 - OutputCh.OUT1),
-            OUT7 = (OutputCh.OUT7 - OutputCh.OUT1),
-            OUT8 = (OutputCh.OUT8 - OutputCh.OUT1),
-            OUT9 = (OutputCh.OUT9 - OutputCh.OUT1),
-            OUT10 = (OutputCh.OUT10 - OutputCh.OUT1),
-            OUT11 = (OutputCh.OUT11 - OutputCh.OUT1),
-            OUT12 = (OutputCh.OUT12 - OutputCh.OUT1),
-            OUT13 = (OutputCh.OUT13 - OutputCh.OUT1),
-            OUT14 = (OutputCh.OUT14 - OutputCh.OUT1),
-            OUT15 = (OutputCh.OUT15 - OutputCh.OUT1),
-            OUT16 = (OutputCh.OUT16 - OutputCh.OUT1),
+            OUT2 = (OutputCh.OUT1 - OutputCh.OUT2),
+            OUT3 = (OutputCh.OUT1 - OutputCh.OUT3),
+            OUT4 = (OutputCh.OUT1 - OutputCh.OUT4),
+            OUT5 = (OutputCh.OUT1 - OutputCh.OUT5),
+            OUT6 = (OutputCh.OUT1 - OutputCh.OUT6),
+            OUT7 = (OutputCh.OUT1 - OutputCh.OUT7),
+            OUT8 = (OutputCh.OUT1 - OutputCh.OUT8),
+            OUT9 = (OutputCh.OUT1 - OutputCh.OUT9),
+            OUT10 = (OutputCh.OUT1 - OutputCh.OUT10),
+            OUT11 = (OutputCh.OUT1 - OutputCh.OUT11),
+            OUT12 = (OutputCh.OUT1 - OutputCh.OUT12),
+            OUT13 = (OutputCh.OUT1 - OutputCh.OUT13),
+            OUT14 = (OutputCh.OUT1 - OutputCh.OUT14),
+            OUT15 = (OutputCh.OUT1 - OutputCh.OUT15),
+            OUT16 = (OutputCh.OUT1 - OutputCh.OUT16),
         }
 
         // 入出力信号タブ(出力2)
@@ -397,7 +397,7 @@ namespace XA_PB4
         public enum OutputDisp3
         {
             /// <summary>
-            /// Relative to OUT16, giving the ascending order 0 to 15 that OutputDisp1 does not.
+            /// Relative to OUT16, so OUT16 is 0 and OUT1 is 15.
             /// </summary>
             OUT16 = (OutputCh.OUT16 - OutputCh.OUT16),
             OUT15 = (OutputCh.OUT15 - OutputCh.OUT16),

@@ -1,0 +1,250 @@
+using System;
+using System.Diagnostics;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using C1.Win.C1FlexGrid;
+using Xunit;
+
+namespace XA_PB4.Tests
+{
+    /// <summary>Jobs of the I/O monitor (mnuMonitor → FrmPrgExec) against the controller stand-in.</summary>
+    public class MonitorJobTests
+    {
+        readonly App app = App.Get();
+        FrmPrgExec m_frm;
+        volatile bool m_close;
+        volatile int m_boxes;
+        IAsyncResult m_menu;
+
+        static readonly string On = Common.GetResourceStr(3216);
+
+        static T C<T>(Form f, string name)
+        {
+            return App.Get<T>(f, name);
+        }
+
+        string Cell(string grid, int row)
+        {
+            return app.Run(() => Convert.ToString(C<C1FlexGrid>(m_frm, grid)[row, 1]));
+        }
+
+        static void Wait(Func<bool> done, string what)
+        {
+            Stopwatch sw = Stopwatch.StartNew();
+            while (!done())
+            {
+                Assert.True(sw.ElapsedMilliseconds < 5000, "timed out waiting for " + what);
+                Thread.Sleep(50);
+            }
+        }
+
+        /// <summary>
+        /// Clicks mnuMonitor without waiting for the modal monitor to close. One responder, queued
+        /// again on every tick, keeps the monitor open until Stop sets m_close (then it presses
+        /// btnClose) and answers OK to the m_boxes message boxes the job is expected to open.
+        /// </summary>
+        void Start()
+        {
+            app.Reset();
+            app.Online();
+            ParameterJobTests.Collect(app);
+            m_close = false;
+            Func<Form, bool> hold = null;
+            hold = f =>
+            {
+                if (f is FrmPrgExec)
+                {
+                    m_frm = (FrmPrgExec)f;
+                    if (m_close)
+                    {
+                        C<Button>(f, "btnClose").PerformClick();
+                        return true;
+                    }
+                }
+                else if (f.GetType().Name == "MessageBoxForm" && m_boxes > 0)
+                {
+                    m_boxes--;
+                    f.DialogResult = DialogResult.OK;
+                }
+                else
+                {
+                    return false;
+                }
+                app.Answer(hold);
+                return true;
+            };
+            app.Answer(hold);
+            ToolStripItem menu = App.Get<ToolStripItem>(app.Main, "mnuMonitor");
+            m_menu = app.Main.BeginInvoke((MethodInvoker)(() => menu.PerformClick()));
+            try
+            {
+                Wait(() => m_frm != null, "the monitor window");
+                // A whole poll has been shown once RDY (always on at the stand-in) is shown on:
+                // the outputs are read after the positions and the inputs.
+                Wait(() => Cell("flgdOutput2", 1) == On, "the first poll");
+            }
+            catch
+            {
+                m_close = true;
+                m_menu.AsyncWaitHandle.WaitOne(10000);
+                throw;
+            }
+        }
+
+        void Stop()
+        {
+            m_close = true;
+            Assert.True(m_menu.AsyncWaitHandle.WaitOne(10000), "the monitor did not close");
+            app.Main.EndInvoke(m_menu);
+            // mnuMonitor_Click does not dispose the closed dialog; under Mono its finalizer would
+            // later free its window and fonts on the finalizer thread, beside the UI thread.
+            app.Run(() => m_frm.Dispose());
+        }
+
+        bool[] ReadOutputs()
+        {
+            bool[] bits = new bool[(int)Common.OutputCh.Num];
+            Assert.True(app.Run(() => app.Main.ReadOutputData(bits)));
+            return bits;
+        }
+
+        void WriteOutputs(params Common.OutputCh[] on)
+        {
+            bool[] bits = new bool[(int)Common.OutputCh.Num];
+            foreach (Common.OutputCh ch in on)
+            {
+                bits[(int)ch] = true;
+            }
+            Assert.True(app.Run(() => app.Main.WriteOutputData(bits)));
+        }
+
+        [Fact]
+        public void Start_ShowsLiveInputsOutputsAndPositions_CloseStopsThreads()
+        {
+            Start();
+            try
+            {
+                // Stand-in: IN1 and HOME LS1 on (0RY), RDY on (0RB), 4 axes.
+                Assert.Equal(On, Cell("flgdInput1", 0));
+                Assert.Equal("-", Cell("flgdInput1", 1));
+                Assert.Equal(On, Cell("flgdLs", 0));
+                Assert.Equal("-", Cell("flgdLs", 1));
+                Assert.Equal("-", Cell("flgdOutput2", 0));
+                Assert.Equal("-", Cell("flgdOutput1", 0));
+                Assert.Equal("1", app.Run(() => C<Control>(m_frm, "lblBCD_1").Text));
+                for (int i = 1; i <= 4; i++)
+                {
+                    long pulse;
+                    Assert.True(long.TryParse(app.Run(() => C<Control>(m_frm, "lblCurrentPos" + i).Text), out pulse));
+                }
+            }
+            finally
+            {
+                Stop();
+            }
+            Assert.False(App.Get<Thread>(m_frm, "m_MonitorThread").IsAlive);
+            Assert.False(App.Get<Thread>(m_frm, "m_DispThread").IsAlive);
+            Assert.False(app.Run(() => m_frm.Visible));
+            Assert.Empty(app.Unexpected);
+        }
+
+        [Fact]
+        public void DoubleClickOutputRow_TogglesTheOutput()
+        {
+            Start();
+            try
+            {
+                C1FlexGrid grid = App.Get<C1FlexGrid>(m_frm, "flgdOutput1");
+                Action<int> doubleClick = row => app.Run(() =>
+                {
+                    grid.Row = row;
+                    App.Call(grid, "OnDoubleClick", EventArgs.Empty);
+                });
+                // Row 2 is OP4, the third output.
+                doubleClick(2);
+                Wait(() => Cell("flgdOutput1", 2) == On, "OUT3 on");
+                bool[] bits = ReadOutputs();
+                Assert.True(bits[(int)Common.OutputCh.OUT3]);
+                Assert.True(bits[(int)Common.OutputCh.RDY]);
+                Assert.False(bits[(int)Common.OutputCh.OUT1]);
+
+                doubleClick(2);
+                Wait(() => Cell("flgdOutput1", 2) == "-", "OUT3 off");
+                Assert.False(ReadOutputs()[(int)Common.OutputCh.OUT3]);
+                Assert.Empty(app.Unexpected);
+            }
+            finally
+            {
+                Stop();
+            }
+        }
+
+        [Fact]
+        public void BcdDigitWithEnter_SetsFourOutputs()
+        {
+            Start();
+            try
+            {
+                RichTextBox box = App.Get<RichTextBox>(m_frm, "lblBCDOUT1");
+                app.Run(() =>
+                {
+                    box.Focus();
+                    box.Text = "5";
+                    App.Call(box, "OnPreviewKeyDown", new PreviewKeyDownEventArgs(Keys.Return));
+                    // Enter sends a TAB with SendKeys, which reaches no window under Xvfb; move
+                    // the focus on as that TAB would.
+                    m_frm.SelectNextControl(box, true, true, true, true);
+                });
+                // 5 = 0101: OUT1 and OUT3 on, OUT2 and OUT4 off.
+                Wait(() => Cell("flgdOutput1", 0) == On && Cell("flgdOutput1", 2) == On, "OUT1 and OUT3 on");
+                bool[] bits = ReadOutputs();
+                Assert.Equal(new[] { true, false, true, false, true },
+                    new[] { bits[(int)Common.OutputCh.OUT1], bits[(int)Common.OutputCh.OUT2], bits[(int)Common.OutputCh.OUT3], bits[(int)Common.OutputCh.OUT4], bits[(int)Common.OutputCh.RDY] });
+                Wait(() => app.Run(() => box.Text) == "5", "the digit shown");
+                Assert.Empty(app.Unexpected);
+            }
+            finally
+            {
+                Stop();
+                WriteOutputs(Common.OutputCh.RDY);
+            }
+        }
+
+        void SetAxisNum(int n)
+        {
+            typeof(FrmPrgExec).GetField("m_nAxisNum", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(m_frm, n);
+        }
+
+        [Fact]
+        public void AlarmReset_RestartsTheMonitorStoppedByAnError()
+        {
+            Start();
+            try
+            {
+                // A controller error stops the monitor: the stand-in refuses a position query for
+                // no axes ("0RC0"), which the program reports in a message box.
+                m_boxes = 1;
+                SetAxisNum(0);
+                ManualResetEvent done = App.Get<ManualResetEvent>(m_frm, "m_evMonitorComp");
+                Wait(() => done.WaitOne(0), "the monitor to stop");
+                Assert.Single(app.Messages);
+                SetAxisNum(4);
+
+                WriteOutputs(Common.OutputCh.RDY, Common.OutputCh.OUT2);
+                Thread.Sleep(300);
+                Assert.Equal("-", Cell("flgdOutput1", 1));
+
+                app.Click(m_frm, "btnAlarmReset");
+                Wait(() => Cell("flgdOutput1", 1) == On, "the restarted monitor");
+                Assert.True(app.Run(() => C<Control>(m_frm, "lblMonitor").Visible));
+                Assert.Empty(app.Unexpected);
+            }
+            finally
+            {
+                Stop();
+                WriteOutputs(Common.OutputCh.RDY);
+            }
+        }
+    }
+}
