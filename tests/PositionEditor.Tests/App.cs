@@ -165,6 +165,9 @@ namespace XA_PB4.Tests
         /// <summary>Clears what earlier tests left: answers, recorded texts.</summary>
         public void Reset()
         {
+            // Forms and fonts that earlier tests left to the finalizer are freed now, while the UI
+            // thread waits: libgdiplus under Mono is not safe against both at once.
+            Run(() => { GC.Collect(); GC.WaitForPendingFinalizers(); });
             lock (m_answers)
             {
                 m_answers.Clear();

@@ -48,7 +48,6 @@ namespace XA_PB4.Tests
         {
             app.Reset();
             app.Online();
-            ParameterJobTests.Collect(app);
             m_close = false;
             Func<Form, bool> hold = null;
             hold = f =>

@@ -58,24 +58,9 @@ namespace XA_PB4.Tests
             };
         }
 
-        /// <summary>
-        /// Runs the finalizers of forms that earlier tests left while the UI thread waits: under
-        /// Mono, libgdiplus can crash (double free in GdipDeleteFont) when the finalizer thread
-        /// deletes fonts while the UI thread makes new ones.
-        /// </summary>
-        internal static void Collect(App app)
-        {
-            app.Run(() =>
-            {
-                GC.Collect();
-                GC.WaitForPendingFinalizers();
-            });
-        }
-
         /// <summary>The editor as mnuViewParameta_Click makes it, shown without a modal loop so the test can drive it.</summary>
         FrmParameter Open(bool online)
         {
-            Collect(app);
             if (online)
             {
                 app.Online();
@@ -122,8 +107,7 @@ namespace XA_PB4.Tests
 
         static string TempFile(string name)
         {
-            string path = Path.Combine(Path.GetTempPath(), "t4_" + Guid.NewGuid().ToString("N").Substring(0, 8) + "_" + name);
-            return path;
+            return Path.Combine(Path.GetTempPath(), "t4_" + Guid.NewGuid().ToString("N").Substring(0, 8) + "_" + name);
         }
 
         // ---------------------------------------------------------------- jobs
@@ -132,7 +116,6 @@ namespace XA_PB4.Tests
         public void OpenOnline_ReadsControllerAtOnce_CloseReturnsOk()
         {
             app.Reset();
-            Collect(app);
             app.Online();
             Assert.True(app.Run(() => Common.g_Comm.PortOpen()));
             FrmParameter seen = null;
@@ -644,30 +627,30 @@ namespace XA_PB4.Tests
             }
         }
 
-        [Theory]
-        [InlineData("txtVel1", "61", "")]
-        [InlineData("txtVel1", "0", "")]
-        [InlineData("txtVel1", "60", "60")]
-        [InlineData("txtPushVel4", "1", "1")]
-        [InlineData("txtSeq2", "5", "")]
-        [InlineData("txtOffset1", "65536", "")]
-        [InlineData("txtPush2", "255", "255")]
-        [InlineData("txtJogVel1", "51", "")]
-        [InlineData("txtAlarm3", "4", "")]
-        [InlineData("txtPulse2", "32768", "")]
-        [InlineData("txtInpWID1", "0", "0")]
-        [InlineData("txtLsTimer4", "256", "")]
-        public void FieldRange_OutOfRangeCleared(string field, string value, string kept)
+        [Fact]
+        public void FieldRange_OutOfRangeCleared()
         {
+            // Field, value typed, text left after the field's Validated handler.
+            string[,] cases =
+            {
+                { "txtVel1", "61", "" }, { "txtVel1", "0", "" }, { "txtVel1", "60", "60" },
+                { "txtPushVel4", "1", "1" }, { "txtSeq2", "5", "" }, { "txtOffset1", "65536", "" },
+                { "txtPush2", "255", "255" }, { "txtJogVel1", "51", "" }, { "txtAlarm3", "4", "" },
+                { "txtPulse2", "32768", "" }, { "txtInpWID1", "0", "0" }, { "txtLsTimer4", "256", "" },
+            };
             Editor(false, f =>
             {
-                string text = app.Run(() =>
+                for (int i = 0; i < cases.GetLength(0); i++)
                 {
-                    C<TextBox>(f, field).Text = value;
-                    App.Call(f, field + "_Validated", f, EventArgs.Empty);
-                    return C<TextBox>(f, field).Text;
-                });
-                Assert.Equal(kept, text);
+                    string field = cases[i, 0], value = cases[i, 1];
+                    string text = app.Run(() =>
+                    {
+                        C<TextBox>(f, field).Text = value;
+                        App.Call(f, field + "_Validated", f, EventArgs.Empty);
+                        return C<TextBox>(f, field).Text;
+                    });
+                    Assert.True(cases[i, 2] == text, field + " = " + value + " left \"" + text + "\"");
+                }
                 Assert.Empty(app.Unexpected);
             });
         }
