@@ -622,8 +622,8 @@ namespace XA_PB4
                 {
                     // m_Search_No carries on from the row after the last hit, so pressing Enter
                     // again finds the next match. With no further match it is reset to 0 and a
-                    // message is shown.
-                    for (int i = m_Search_No; i < m_nPositionNum + D_POS_DATA_ROW; i++)
+                    // message is shown. The header rows are never searched.
+                    for (int i = Math.Max(m_Search_No, D_POS_DATA_ROW); i < m_nPositionNum + D_POS_DATA_ROW; i++)
                     {
                         // In the upper grid, column 15 is matched when it contains the text. In
                         // the lower grid an exact match is required, and an empty search text is
@@ -642,7 +642,7 @@ namespace XA_PB4
             }
             else if (bClickFlex)
             {
-                for (int i = m_Search_No; i < m_nPositionNum + D_POS_DATA_ROW; i++)
+                for (int i = Math.Max(m_Search_No, D_POS_DATA_ROW); i < m_nPositionNum + D_POS_DATA_ROW; i++)
                 {
                     if ((string)flgdData_Next[i, 15] == txt_comSearch.Text)
                     {

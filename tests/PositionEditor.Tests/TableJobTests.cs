@@ -187,6 +187,14 @@ namespace XA_PB4.Tests
             app.Answer(App.Box(DialogResult.OK));
             app.Click(f, "btn_ComSearch");
             Assert.Equal(new[] { Common.GetResourceStr(1331) }, app.Messages);
+            // A text found only in the header finds no row either, and the search goes on.
+            string head = app.Run(() => (string)g[1, 15]);
+            Assert.False(string.IsNullOrEmpty(head));
+            app.Answer(App.Box(DialogResult.OK));
+            app.Run(() => App.Get<TextBox>(f, "txt_comSearch").Text = head);
+            app.Click(f, "btn_ComSearch");
+            Assert.Equal(new[] { Common.GetResourceStr(1331), Common.GetResourceStr(1331) }, app.Messages);
+            app.Run(() => App.Get<TextBox>(f, "txt_comSearch").Text = "pick");
             app.Click(f, "btn_ComSearch");
             Assert.Equal(2, app.Run(() => g.Row));
             Assert.Empty(app.Unexpected);
