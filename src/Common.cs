@@ -1594,10 +1594,33 @@ namespace XA_PB4
         /// </summary>
         public class Parameter
         {
-            public enum enmWideSlider { NotUse = 0, Use = 1 }                  // ワイドスライダ
-            public enum enmEmgLogic { EmgLogicA = 0, EmgLogicB = 1 }            // EMGロジック
-            public enum enmOutMode { SMA_NPB = 0, EDS_NP = 1 }                  // 出力モード
-            public enum enmAutoHome { Off = 0, On = 1 }                         // 自動ホーム復帰
+            // ワイドスライダ
+            public enum enmWideSlider
+            {
+                NotUse = 0,
+                Use = 1,
+            }
+
+            // EMGロジック
+            public enum enmEmgLogic
+            {
+                EmgLogicA = 0,
+                EmgLogicB = 1,
+            }
+
+            // 出力モード
+            public enum enmOutMode
+            {
+                SMA_NPB = 0,
+                EDS_NP = 1,
+            }
+
+            // 自動ホーム復帰
+            public enum enmAutoHome
+            {
+                Off = 0,
+                On = 1,
+            }
 
             public Int64 nAutoPrg;                                              // 自動プログラム
             public Int64 nAxis;                                                 // 軸番号

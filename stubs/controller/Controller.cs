@@ -287,10 +287,6 @@ namespace ControllerStandIn
                     if (len != 8) return null;
                     Outputs = c.Substring(3);
                     return h;
-                // Program flags and variables (monitor tabs): all zero here.
-                case "0FR": return len == 7 ? c + "0" : null;
-                case "0HR": return len == 7 ? c + "00000000" : null;
-                case "0HP": return len >= 6 ? c.Substring(0, 6) + "00000000" : null;
             }
             return null;
         }

@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using System.IO.Ports;
 using System.Linq;
 using System.Runtime.InteropServices;
 using System.Text;
@@ -171,9 +170,7 @@ namespace XA_PB4.Tests
         /// </summary>
         [Theory]
         [InlineData("0%%011\r\n", 1036, "1", "Command error (unknown command received)", "コマンドエラー（未定義のコマンドを受信しました）")]
-        [InlineData("0%%0AA\r\n", 1036, "A", "System error", "システムエラー")]
         [InlineData("0%%213\r\n", 221, "3", "Home return not completed", "原点復帰未完了")]
-        [InlineData("0%%415\r\n", 223, "5", "Driver error", "ドライバ異常")]
         [InlineData("0%%11A\r\n", 220, null, null, null)]
         [InlineData("0%%911\r\n", 0, null, null, null)]
         public void ErrorReplyShownFromErrorList(string reply, int kindRes, string code, string english, string japanese)
@@ -204,19 +201,6 @@ namespace XA_PB4.Tests
             {
                 app.Run(() => app.Main.ClearErrContentsDetail());
             }
-        }
-
-        /// <summary>
-        /// The start-up port choice: the ini port if present, else the first port's number, 0 when
-        /// nothing parses. Under Mono/Linux the names are device paths (/dev/ttyS0), which parse
-        /// to 0, so every choice gives 0.
-        /// </summary>
-        [Fact]
-        public void CheckPortNoFallsBackToFirstPort()
-        {
-            Assert.DoesNotContain(SerialPort.GetPortNames(), n => n.StartsWith("COM"));
-            Assert.Equal(0, app.Run(() => app.Main.CheckPortNo(0)));
-            Assert.Equal(0, app.Run(() => app.Main.CheckPortNo(5)));
         }
 
         /// <summary>

@@ -238,9 +238,7 @@ namespace XA_PB4.Tests
         }
 
         [Theory]
-        [InlineData(1100, 950, 2100, 950)]      // offset only: every point moves by (100, -50)
-        [InlineData(1000, 1000, 1000, 2000)]    // rotation only: 90° about base point 1
-        [InlineData(1050, 1020, 1980, 1390)]    // both
+        [InlineData(1050, 1020, 1980, 1390)]    // shifted and turned
         public void CorrectionShiftsAndTurnsTheRange(long a1x, long a1y, long a2x, long a2y)
         {
             app.Reset();

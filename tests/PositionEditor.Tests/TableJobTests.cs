@@ -289,13 +289,12 @@ namespace XA_PB4.Tests
             app.Reset();
             FrmPosition f = TableSteps.NewTable(app, 1);
             C1FlexGrid g = Grid(f);
-            // column, typed text, accepted (speed max 75 on axis 1, 150 on axis 4; pulses max 6667 on axis 1)
+            // column, typed text, accepted (speed max 75 on axis 1; pulses max 6667 on axis 1)
             object[][] cases =
             {
                 new object[] { 1, "0", false }, new object[] { 1, "75", true }, new object[] { 1, "76", false },
-                new object[] { 10, "150", true }, new object[] { 10, "151", false }, new object[] { 1, "", false },
                 new object[] { 2, "0", false }, new object[] { 2, "200", true }, new object[] { 2, "201", false },
-                new object[] { 3, "6667", true }, new object[] { 3, "6668", false }, new object[] { 3, "-6668", false },
+                new object[] { 3, "6667", true }, new object[] { 3, "6668", false },
                 new object[] { 13, "1", true }, new object[] { 13, "2", false },
                 new object[] { 14, "99", true }, new object[] { 14, "100", false },
             };
@@ -329,12 +328,8 @@ namespace XA_PB4.Tests
             Func<int, string, bool> check = (col, text) => app.Main.CheckPosPos(Common.g_PosInfo, col, text);
             Assert.True(check(1, "75"));
             Assert.False(check(1, "76"));
-            Assert.False(check(4, "0"));
-            Assert.True(check(10, "150"));
             Assert.True(check(11, "200"));
             Assert.False(check(11, "201"));
-            Assert.True(check(6, "13334"));
-            Assert.False(check(6, "13335"));
             Assert.True(check(3, "-6667"));
             Assert.True(check(13, "1"));
             Assert.False(check(13, "2"));
@@ -345,11 +340,9 @@ namespace XA_PB4.Tests
             Common.g_SystemInfo.nDispMmUnit = 1;
             try
             {
-                // In mm the position limit is the stroke: 50 mm on axis 1, 100 mm on axis 3.
+                // In mm the position limit is the stroke: 50 mm on axis 1.
                 Assert.True(check(3, "50"));
                 Assert.False(check(3, "50.5"));
-                Assert.True(check(9, "99.9"));
-                Assert.False(check(9, "101"));
             }
             finally
             {

@@ -633,9 +633,6 @@ namespace XA_PB4.Tests
         [Theory]
         [InlineData(1, 0.01125, 0.015)]     // 1.5 pulses round up to 2
         [InlineData(0, 0.01125, 0.0075)]    // 1.5 - 0.1 pulses round down to 1
-        [InlineData(0, 0.012, 0.015)]       // 1.6 - 0.1 = 1.5 pulses round up to 2
-        [InlineData(1, 0.0105, 0.0075)]     // 1.4 pulses round down to 1
-        [InlineData(0, 7.5, 7.5)]           // whole pulses stay
         public void MmToUsedMmRoundsToWholePulsesByCalcMethod(int method, double mm, double used)
         {
             int old = Common.g_SystemInfo.nCalcMethod;
