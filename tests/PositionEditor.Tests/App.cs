@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -15,35 +16,58 @@ namespace XA_PB4.Tests
     /// The program as StartUp.Main runs it: one FrmMain on its own UI thread, with the data files
     /// beside the test assembly and the controller stand-in linked as COM0 in the working folder.
     /// Modal dialogs and message boxes that a job opens are answered by the responders a test
-    /// queues with Answer; any other one is recorded in Unexpected and cancelled.
+    /// queues with Answer; any other one is recorded in Unexpected and cancelled. Every test class
+    /// is in the collection "App", whose fixture ends the program after the last test.
     /// </summary>
-    public sealed class App
+    public sealed class App : IDisposable
     {
         static App s_app;
-        static readonly object s_lock = new object();
 
         public FrmMain Main;
         public readonly List<string> Unexpected = new List<string>();
         public readonly List<string> Messages = new List<string>();
         readonly Queue<Func<Form, bool>> m_answers = new Queue<Func<Form, bool>>();
         Process m_controller;
+        Thread m_ui;
+
+        /// <summary>Started by xunit, as the fixture of the collection, before the first test class.</summary>
+        public App()
+        {
+            s_app = this;
+            Start();
+        }
 
         public static App Get()
         {
-            lock (s_lock)
+            return s_app;
+        }
+
+        /// <summary>
+        /// Ends the program the way it ends, before the test host ends: the windows a test left
+        /// are closed, then the main window, on the window thread, so that Application.Run returns
+        /// with the timers and the monitor, move-test and display threads stopped. Then the
+        /// controller stand-in is stopped, and the finalizers run while no window thread is left.
+        /// </summary>
+        public void Dispose()
+        {
+            Reset();
+            Run(() => Main.Close());
+            Assert.True(m_ui.Join(60000), "the program did not end");
+            if (m_controller != null)
             {
-                if (s_app == null)
+                if (!m_controller.HasExited)
                 {
-                    s_app = new App();
-                    s_app.Start();
+                    m_controller.Kill();
                 }
-                return s_app;
+                m_controller.WaitForExit();
             }
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
         }
 
         public static string Folder
         {
-            get { return AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/', '\\'); }
+            get { return Path.GetDirectoryName(typeof(App).Assembly.Location); }
         }
 
         void Start()
@@ -60,7 +84,7 @@ namespace XA_PB4.Tests
             }
             Common.g_OsType = 1;
             ManualResetEvent shown = new ManualResetEvent(false);
-            Thread ui = new Thread(() =>
+            m_ui = new Thread(() =>
             {
                 Application.EnableVisualStyles();
                 Main = new FrmMain();
@@ -70,10 +94,11 @@ namespace XA_PB4.Tests
                 answerer.Tick += (s, e) => AnswerOpenDialogs();
                 answerer.Start();
                 Application.Run(Main);
+                answerer.Dispose();
             });
-            ui.SetApartmentState(ApartmentState.STA);
-            ui.IsBackground = true;
-            ui.Start();
+            m_ui.SetApartmentState(ApartmentState.STA);
+            m_ui.IsBackground = true;
+            m_ui.Start();
             Assert.True(shown.WaitOne(60000), "the main window did not open");
         }
 
@@ -93,10 +118,6 @@ namespace XA_PB4.Tests
             m_controller = Process.Start(psi);
             string line = m_controller.StandardOutput.ReadLine();
             Assert.True(line != null && line.StartsWith("ready"), "the controller stand-in did not start");
-            // The test host runs the tests in an AppDomain of their own, which unloads at the end.
-            EventHandler stop = (s, e) => { try { m_controller.Kill(); } catch (Exception) { } };
-            AppDomain.CurrentDomain.DomainUnload += stop;
-            AppDomain.CurrentDomain.ProcessExit += stop;
         }
 
         /// <summary>Runs f on the UI thread and returns its result.</summary>
@@ -162,12 +183,22 @@ namespace XA_PB4.Tests
             get { lock (m_answers) { return m_answers.Count; } }
         }
 
-        /// <summary>Clears what earlier tests left: answers, recorded texts.</summary>
+        /// <summary>Clears what earlier tests left: windows, answers, recorded texts.</summary>
         public void Reset()
         {
-            // Forms and fonts that earlier tests left to the finalizer are freed now, while the UI
-            // thread waits: libgdiplus under Mono is not safe against both at once.
-            Run(() => { GC.Collect(); GC.WaitForPendingFinalizers(); });
+            // Windows an earlier test left open are closed and disposed on the window thread; then
+            // the fonts left to the finalizer are freed while that thread waits: libgdiplus under
+            // Mono is not safe against both at once.
+            Run(() =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != Main && !f.IsMdiChild).ToList())
+                {
+                    f.Close();
+                    f.Dispose();
+                }
+                GC.Collect();
+                GC.WaitForPendingFinalizers();
+            });
             lock (m_answers)
             {
                 m_answers.Clear();
@@ -259,5 +290,11 @@ namespace XA_PB4.Tests
                 }
             });
         }
+    }
+
+    /// <summary>The one collection of every test class; its fixture, the program, is disposed after the last test.</summary>
+    [CollectionDefinition("App")]
+    public sealed class AppCollection : ICollectionFixture<App>
+    {
     }
 }

@@ -14,6 +14,7 @@ namespace XA_PB4.Tests
     /// The rules the online jobs rest on: CommProc's reply checks, the error display, the port
     /// choice at start-up and the PC / controller actuator comparison.
     /// </summary>
+    [Collection("App")]
     public class CommTests
     {
         readonly App app = App.Get();

@@ -9,6 +9,7 @@ using Xunit;
 namespace XA_PB4.Tests
 {
     /// <summary>Jobs of the I/O monitor (mnuMonitor → FrmPrgExec) against the controller stand-in.</summary>
+    [Collection("App")]
     public class MonitorJobTests
     {
         readonly App app = App.Get();
@@ -195,9 +196,11 @@ namespace XA_PB4.Tests
                     // the focus on as that TAB would.
                     m_frm.SelectNextControl(box, true, true, true, true);
                 });
-                // 5 = 0101: OUT1 and OUT3 on, OUT2 and OUT4 off.
+                // 5 = 0101: OUT1 and OUT3 on, OUT2 and OUT4 off. The grid shows them at once; the
+                // monitor thread writes them to the controller on its next pass.
                 Wait(() => Cell("flgdOutput1", 0) == On && Cell("flgdOutput1", 2) == On, "OUT1 and OUT3 on");
-                bool[] bits = ReadOutputs();
+                bool[] bits = null;
+                Wait(() => (bits = ReadOutputs())[(int)Common.OutputCh.OUT1], "OUT1 written");
                 Assert.Equal(new[] { true, false, true, false, true },
                     new[] { bits[(int)Common.OutputCh.OUT1], bits[(int)Common.OutputCh.OUT2], bits[(int)Common.OutputCh.OUT3], bits[(int)Common.OutputCh.OUT4], bits[(int)Common.OutputCh.RDY] });
                 Wait(() => app.Run(() => box.Text) == "5", "the digit shown");

@@ -16,6 +16,7 @@ namespace XA_PB4.Tests
     /// go through their tool buttons: the menu items are enabled by the table's Enter event,
     /// which Mono does not raise for an MDI child.
     /// </summary>
+    [Collection("App")]
     public class OnlineJobTests
     {
         readonly App app = App.Get();

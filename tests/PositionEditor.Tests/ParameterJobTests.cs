@@ -10,6 +10,7 @@ using Xunit;
 namespace XA_PB4.Tests
 {
     /// <summary>Jobs of the parameter editor (FrmParameter) and the rules they rest on.</summary>
+    [Collection("App")]
     public class ParameterJobTests
     {
         readonly App app = App.Get();

@@ -8,6 +8,7 @@ using Xunit;
 
 namespace XA_PB4.Tests
 {
+    [Collection("App")]
     public class PosRevJobTests
     {
         readonly App app = App.Get();

@@ -142,6 +142,7 @@ namespace XA_PB4.Tests
         }
     }
 
+    [Collection("App")]
     public class TeachingJobTests
     {
         readonly App app = App.Get();
