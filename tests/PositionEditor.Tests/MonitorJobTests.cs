@@ -187,9 +187,12 @@ namespace XA_PB4.Tests
             try
             {
                 RichTextBox box = App.Get<RichTextBox>(m_frm, "lblBCDOUT1");
+                // Entering the box stops the monitor thread; it ends before the digit is typed, as
+                // it does while a person types (Leave starts a new one).
+                app.Run(() => box.Focus());
+                Assert.True(App.Get<Thread>(m_frm, "m_MonitorThread").Join(5000), "the monitor did not stop");
                 app.Run(() =>
                 {
-                    box.Focus();
                     box.Text = "5";
                     App.Call(box, "OnPreviewKeyDown", new PreviewKeyDownEventArgs(Keys.Return));
                     // Enter sends a TAB with SendKeys, which reaches no window under Xvfb; move
