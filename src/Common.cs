@@ -1003,7 +1003,10 @@ namespace XA_PB4
                 this.nPortOccupy = Win32Api.GetPrivateProfileInt("Com", "PortOccupy", 0, strFilePath);      // ポート占有                
 
                 // The buffer size passed is 256 although the StringBuilders are created with
-                // capacity 200; StringBuilder grows past its initial capacity as needed.
+                // capacity 200, so their capacity is raised to 256 before reading.
+                strFlg.EnsureCapacity(256);
+                strVari.EnsureCapacity(256);
+                strPosVari.EnsureCapacity(256);
                 Win32Api.GetPrivateProfileString("Monitor", "Flg", "", strFlg, 256, strFilePath);        // flg指定
                 Win32Api.GetPrivateProfileString("Monitor", "Vari", "", strVari, 256, strFilePath);      // 変数指定
                 Win32Api.GetPrivateProfileString("Monitor", "PosVari", "", strPosVari, 256, strFilePath);// 位置指定 
@@ -1201,6 +1204,8 @@ namespace XA_PB4
                 this.nDevPPR = Win32Api.GetPrivateProfileInt("Device", "PPR" + (nAxisIdx + 1).ToString(), 0, strFilePath);
                 // The text keys append to strDevSize and strDevSpeed; call Clear first when
                 // reloading, or old text may remain in front.
+                strDevSize.EnsureCapacity(256);
+                strDevSpeed.EnsureCapacity(256);
                 Win32Api.GetPrivateProfileString("Device", "Size" + (nAxisIdx + 1).ToString(), "", strDevSize, 256, strFilePath);
                 Win32Api.GetPrivateProfileString("Device", "Speed" + (nAxisIdx + 1).ToString(), "", strDevSpeed, 256, strFilePath);
                 this.nDevStroke = Win32Api.GetPrivateProfileInt("Device", "Stroke" + (nAxisIdx + 1).ToString(), 0, strFilePath);
