@@ -1094,16 +1094,13 @@ namespace XA_PB4
 
 									nPosNum = nRows;
 
-									// nPosNum becomes an end count, not a row count: rows read
-									// minus one plus the first position index. With rows numbered
-									// 1..10 in the file, nPosStart is 0 and nRows is 10, giving 9,
-									// then 10 after the adjustment below. With rows 5..14,
-									// nPosStart is 4 and the result is 13.
-									nPosNum = nRows-1+nPosStart;
-									// This adds one only when the first row is position 1. The
-									// count handed to CollationPos therefore depends on whether
-									// the file starts at position zero.
-									if(nPosStart==0) nPosNum++;
+									// nPosNum becomes the row count: rows read minus one here.
+									// With rows numbered 1..10 or 5..14 in the file, nRows is 10,
+									// giving 9, then 10 after the adjustment below.
+									nPosNum = nRows-1;
+									// This adds the one back, so the count handed to CollationPos
+									// equals the rows read wherever the file starts.
+									nPosNum++;
 
 
 									//整合性点検処理へ

@@ -285,14 +285,19 @@ namespace XA_PB4.Tests
             string path = Path.Combine(Path.GetTempPath(), "t2_collation.xad");
             try
             {
-                ReadTable(1, 12);
+                ReadTable(1, 15);
                 Offline();
-                Assert.True(app.Run(() => app.Main.SavePosData(0, 12, path, Common.g_PosInfo)));
-
-                app.Answer(App.Dialog<FrmCollation>(DialogResult.OK), OpenFile(path), App.Box(DialogResult.OK));
-                app.Click(app.Main, "tb12_DataVerify");
-                Assert.Empty(app.Unexpected);
-                Assert.Equal(new[] { Res(354) + "\r\n\r\n" + Res(826) }, app.Messages);
+                // A file of positions 5 to 12 is compared over those rows only, not 13 on.
+                app.Run(() => Pos(0, 12).nVel = 1);
+                foreach (int start in new[] { 4, 0 })
+                {
+                    app.Reset();
+                    Assert.True(app.Run(() => app.Main.SavePosData(start, 12 - start, path, Common.g_PosInfo)));
+                    app.Answer(App.Dialog<FrmCollation>(DialogResult.OK), OpenFile(path), App.Box(DialogResult.OK));
+                    app.Click(app.Main, "tb12_DataVerify");
+                    Assert.Empty(app.Unexpected);
+                    Assert.Equal(new[] { Res(354) + "\r\n\r\n" + Res(826) }, app.Messages);
+                }
 
                 app.Reset();
                 app.Run(() => { Pos(0, 2).nPulse = (Pos(0, 2).nPulse + 1) % 6000; });
