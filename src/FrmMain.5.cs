@@ -174,11 +174,11 @@ namespace XA_PB4
                 else
                 {
                     //ResponceData
-                    string strWriteData = strRecvData.Substring(3, 12);
-                    // Only the two characters at offsets 15 and 16 are replaced. Everything before
-                    // them (from offset 3) and the 18 characters after them are echoed back as
+                    string strWriteData = strRecvData.Substring(4, 2);
+                    // Only the two characters at offsets 6 and 7 are replaced. Everything before
+                    // them (from offset 4) and the 28 characters after them are echoed back as
                     // they were received.
-                    string strSystemData = strRecvData.Substring(17, 18);
+                    string strSystemData = strRecvData.Substring(8, 28);
                     int nEnableAxis = 0;
 
                     // The mask sets the lowest p_nAxisNum bits, so enabled axes are always
@@ -296,6 +296,7 @@ namespace XA_PB4
 
                     if (bSend == false)
                     {
+                        bRet = false;
                         if (Common.g_Comm.ErrNo == -3)
                         {
                             DispErrContents(strRecvData);

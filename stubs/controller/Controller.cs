@@ -187,10 +187,7 @@ namespace ControllerStandIn
                         int b = len >= 4 ? Hex(c, 3, 1) : -1;
                         string data = c.Substring(Math.Min(4, len));
                         if (b == 0 && data.Length == 30) Block[0] = data + "00";
-                        // The 38-char block 0 from WriteEnableAxisNum is shifted one character
-                        // against the read layout (protocol.md §5); only its mask is taken.
-                        else if (b == 0 && data.Length == 32) Block[0] = Block[0].Substring(0, 2) + data.Substring(12, 2) + Block[0].Substring(4);
-                        else if (b > 0 && b != 2 && data.Length == 32) Block[b] = data;
+                        else if (b >= 0 && b != 2 && data.Length == 32) Block[b] = data;
                         else return null;
                         return c.Substring(0, 4);
                     }

@@ -271,6 +271,12 @@ namespace XA_PB4.Tests
                 Assert.Empty(app.Unexpected);
                 Assert.True(app.Run(() => app.Main.GetEnableAxisNum(out n)));
                 Assert.Equal(4, n);
+
+                // Alone, it changes the mask of block 0 and keeps the block's other fields.
+                Assert.True(app.Run(() => app.Main.WriteEnableAxisNum(2)));
+                Common.Parameter q = new Common.Parameter();
+                Assert.True(app.Run(() => app.Main.GetEnableAxisNum(out n) && app.Main.ReadParamater(n, q)));
+                Assert.Equal(new long[] { 2, p.nEMGLogic, p.nOutMode }, new long[] { q.nAxis, q.nEMGLogic, q.nOutMode });
             }
             finally
             {
