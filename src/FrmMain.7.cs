@@ -677,10 +677,13 @@ namespace XA_PB4
                 else
                 {
                     result = true;
-                    // Unlike ReadVariableDataRpt and the position reads, this path keeps the raw
-                    // unsigned value, so a negative stored value comes back as a number above
-                    // 2147483647.
+                    // Like ReadVariableDataRpt and the position reads, the unsigned value is
+                    // folded back into a signed 32-bit value.
                     long.TryParse(strRcv.Substring(7, 8), System.Globalization.NumberStyles.HexNumber, null, out p_Data.nValue);
+                    if (p_Data.nValue > 2147483647)
+                    {
+                        p_Data.nValue = p_Data.nValue - 4294967296;
+                    }
                 }
             }
 
