@@ -556,8 +556,9 @@ namespace XA_PB4
 			}
 			// Passing false overwrites any existing file. If a write fails partway, the file is
 			// left holding only what was written so far.
-			StreamWriter objWriter = new StreamWriter(strFileName, false, Encoding.GetEncoding("shift_jis"));
+			StreamWriter objWriter = null;
 			try {
+				objWriter = new StreamWriter(strFileName, false, Encoding.GetEncoding("shift_jis"));
 				string strPos = "";
 				string strNeg = "";
 				string strVel = "";
@@ -720,7 +721,9 @@ namespace XA_PB4
 			} catch (Exception ex) {
 				MessageBox.Show(ex.Message, Application.ProductName);
 			} finally {
-				objWriter.Close();
+				if (objWriter != null) {
+					objWriter.Close();
+				}
 			}
 			
 			return bRtn;
