@@ -32,13 +32,14 @@ namespace XA_PB4
 
                     Control[] ctrWide = Controls.Find(("chkWideSlider" + (m + 1)), true);
 
+                    i = 0;
                     j = 0;
                     while ((j < p_arrList.Count))
                     {
                         DevSizeData = (Common.DeviceSize)p_arrList[j];
                         ((ComboBox)ctrSize[0]).Items.Add(DevSizeData.strSize);
                         // Only j is compared with the saved index, so i ends as the saved nDevSize
-                        // when it is in range. Otherwise i keeps whatever value it held before.
+                        // when it is in range. Otherwise i stays 0.
                         if ((j == ((Common.DeviceData)Common.g_AxisDataList[m]).nDevSize))
                         {
                             i = j;
@@ -48,10 +49,8 @@ namespace XA_PB4
                     ((ComboBox)ctrSize[0]).SelectedIndex = i;
 
                     DevSizeData = (Common.DeviceSize)p_arrList[i];
-                    // i is reset here before the speed loop but not before the stroke loop. If the
-                    // saved stroke index matches no entry, the stroke combo gets the speed index
-                    // instead. Across axes, i is also not reset before the size loop, so an
-                    // unmatched size keeps the previous axis's value.
+                    // i is reset before each of the size, speed and stroke loops, so a saved index
+                    // that matches no entry selects the first entry.
                     i = 0;
                     ((ComboBox)ctrSpeed[0]).Items.Clear();
                     j = 0;
@@ -69,6 +68,7 @@ namespace XA_PB4
 
                     DevSpeedData = (Common.DeviceSpeed)DevSizeData.arrSpeedList[i];
 
+                    i = 0;
                     ((ComboBox)ctrStroke[0]).Items.Clear();
                     j = 0;
                     while ((j < DevSpeedData.arrDetailList.Count))
