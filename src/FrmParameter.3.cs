@@ -392,6 +392,8 @@ namespace XA_PB4
 
 			txtHomeOut.Text = p_Param.nHomeOut.ToString();
 
+			txtAutoPrg.Text = p_Param.nAutoPrg.ToString();
+
 			// Both buttons are cleared first, so a value other than 0 or 1 leaves neither checked.
 			rdoEmgLogic_A.Checked = false;
 			rdoEmgLogic_B.Checked = false;
