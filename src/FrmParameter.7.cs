@@ -201,10 +201,11 @@ namespace XA_PB4
                 }
                 catch(Exception ex)
                 {
-                    // A read or parse error is only shown to the user. The rows added before the
-                    // error stay in the list, and the code still goes on to the shared-settings
-                    // file.
+                    // A read or parse error is shown to the user and the method returns false.
+                    // The rows added before the error stay in the list.
                     MessageBox.Show(ex.Message, Application.ProductName);
+
+                    return bRet;
                 }
                 finally
                 {
@@ -326,14 +327,15 @@ namespace XA_PB4
                     catch(Exception ex)
                     {
                         MessageBox.Show(ex.Message, Application.ProductName);
+
+                        return bRet;
                     }
                     finally
                     {
                         sr.Close();
                     }
 
-                    // This is reached even when the catch above ran, so a shared file that only
-                    // partly parsed still returns true.
+                    // This is reached only when the shared file was read without an error.
                     bRet = true;
                 }
                 else
