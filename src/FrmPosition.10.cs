@@ -313,7 +313,7 @@ namespace XA_PB4
                     StringBuilder sb;
 
                     // Ｚ軸退避使用
-                    if (chkZProtect.Checked)
+                    if (chkZProtect.Checked && (nAxisData & 4) != 0)
                     {
                         sb = new StringBuilder(data);
                         // This clears the second character of the four-digit string, which is axis
@@ -1128,6 +1128,7 @@ namespace XA_PB4
                     if (sw.Elapsed.TotalMilliseconds > 2000)
                     {
                         m_MoveTestThread.Abort();
+                        m_evMoveTestComp.Set();
 
                         break;
                     }
