@@ -357,6 +357,7 @@ namespace XA_PB4
             //ジョグ速度のアクセラを設定
             if (!m_pParent.WriteJogAcc(Common.g_SystemInfo.nJogAcc))
             {
+                m_pParent.ChangeMode(Common.JogMode.Disable, Common.IoMode.Normal, 4);
                 return;
             }
 
@@ -375,17 +376,20 @@ namespace XA_PB4
                     {
                         if (!m_pParent.MoveToHomeProc(m_nEnableAxisNum))
                         {
+                            m_pParent.ChangeMode(Common.JogMode.Disable, Common.IoMode.Normal, 4);
                             return;
                         }
                     }
                     else
                     {
+                        m_pParent.ChangeMode(Common.JogMode.Disable, Common.IoMode.Normal, 4);
                         return;
                     }
                 }
             }
             else 
             {
+                m_pParent.ChangeMode(Common.JogMode.Disable, Common.IoMode.Normal, 4);
                 return;
             }
 
@@ -413,6 +417,7 @@ namespace XA_PB4
             if (bHome == false)
             {
                 MessageBox.Show(Common.GetResourceStr(3231), Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                m_pParent.ChangeMode(Common.JogMode.Disable, Common.IoMode.Normal, 4);
                 return;
             }
 
@@ -789,8 +794,9 @@ namespace XA_PB4
                     {
                         DrugBar.Top += e.Y - mousePoint.Y;
                         // The bar follows the mouse only while the resulting height stays above
-                        // the box minimum. Otherwise it snaps back to the current split height.
-                        if ((DrugBar.Top - flgdData.Location.Y) > numericUpDown1.Minimum)
+                        // the box minimum and within its maximum. Otherwise it snaps back to the
+                        // current split height.
+                        if ((DrugBar.Top - flgdData.Location.Y) > numericUpDown1.Minimum && (DrugBar.Top - flgdData.Location.Y) <= numericUpDown1.Maximum)
                         {
                             numericUpDown1.Value = DrugBar.Top - flgdData.Location.Y;
                         }
