@@ -560,7 +560,7 @@ namespace XA_PB4
 				int iStart = 0 ;
 				int iEnd   = 0 ;
 				iStart = int.Parse((flgdData_Next[flgdData_Next.Row,0]).ToString());
-				iEnd   = int.Parse((flgdData_Next[flgdData_Next.Row,0]).ToString());
+				iEnd   = int.Parse((flgdData_Next[flgdData_Next.RowSel,0]).ToString());
 	
 				if (iEnd <  iStart)
 				{
@@ -723,7 +723,7 @@ namespace XA_PB4
 						long	lMaxVel	= ((Common.DeviceData)Common.g_AxisDataList[0]).nDevMaxVel ;
 						// Velocity must be between 1 and the axis maximum. Acceleration below
 						// follows the same rule.
-						if ( ( int.Parse(flgdData_Next.Editor.Text) < 1 ) || ( int.Parse(flgdData_Next.Editor.Text) > lMaxVel ) )
+						if ( ( bRet1 == false ) || ( nEdit < 1 ) || ( nEdit > lMaxVel ) )
 						{	bRet = false;	}
 						break;
 					}
@@ -731,7 +731,7 @@ namespace XA_PB4
 					case (int)Common.PosColumn.Axis2_Vel :
 					{
 						long	lMaxVel	= ((Common.DeviceData)Common.g_AxisDataList[1]).nDevMaxVel ;
-						if ( ( int.Parse(flgdData_Next.Editor.Text) < 1 ) || ( int.Parse(flgdData_Next.Editor.Text) > lMaxVel ) )
+						if ( ( bRet1 == false ) || ( nEdit < 1 ) || ( nEdit > lMaxVel ) )
 						{	bRet = false;	}
 						break;
 					}
@@ -739,7 +739,7 @@ namespace XA_PB4
 					case (int)Common.PosColumn.Axis3_Vel :
 					{
 						long	lMaxVel	= ((Common.DeviceData)Common.g_AxisDataList[2]).nDevMaxVel ;
-						if ( ( int.Parse(flgdData_Next.Editor.Text) < 1 ) || ( int.Parse(flgdData_Next.Editor.Text) > lMaxVel ) )
+						if ( ( bRet1 == false ) || ( nEdit < 1 ) || ( nEdit > lMaxVel ) )
 						{	bRet = false;	}
 						break;
 					}
@@ -747,7 +747,7 @@ namespace XA_PB4
 					case (int)Common.PosColumn.Axis4_Vel :
 					{
 						long	lMaxVel	= ((Common.DeviceData)Common.g_AxisDataList[3]).nDevMaxVel ;
-						if ( ( int.Parse(flgdData_Next.Editor.Text) < 1 ) || ( int.Parse(flgdData_Next.Editor.Text) > lMaxVel ) )
+						if ( ( bRet1 == false ) || ( nEdit < 1 ) || ( nEdit > lMaxVel ) )
 						{	bRet = false;	}
 						break;
 					}
@@ -755,7 +755,7 @@ namespace XA_PB4
 					case (int)Common.PosColumn.Axis1_Acc :
 					{
 						long	lMaxAcc	= ((Common.DeviceData)Common.g_AxisDataList[0]).nDevMaxAcc ;
-						if ( ( int.Parse(flgdData_Next.Editor.Text) < 1 ) || ( int.Parse(flgdData_Next.Editor.Text) > lMaxAcc ) )
+						if ( ( bRet1 == false ) || ( nEdit < 1 ) || ( nEdit > lMaxAcc ) )
 						{	bRet = false;	}
 						break;
 					}
@@ -763,7 +763,7 @@ namespace XA_PB4
 					case (int)Common.PosColumn.Axis2_Acc :
 					{
 						long	lMaxAcc	= ((Common.DeviceData)Common.g_AxisDataList[1]).nDevMaxAcc ;
-						if ( ( int.Parse(flgdData_Next.Editor.Text) < 1 ) || ( int.Parse(flgdData_Next.Editor.Text) > lMaxAcc ) )
+						if ( ( bRet1 == false ) || ( nEdit < 1 ) || ( nEdit > lMaxAcc ) )
 						{	bRet = false;	}
 						break;
 					}
@@ -771,7 +771,7 @@ namespace XA_PB4
 					case (int)Common.PosColumn.Axis3_Acc :
 					{
 						long	lMaxAcc	= ((Common.DeviceData)Common.g_AxisDataList[2]).nDevMaxAcc ;
-						if ( ( int.Parse(flgdData_Next.Editor.Text) < 1 ) || ( int.Parse(flgdData_Next.Editor.Text) > lMaxAcc ) )
+						if ( ( bRet1 == false ) || ( nEdit < 1 ) || ( nEdit > lMaxAcc ) )
 						{	bRet = false;	}
 						break;
 					}
@@ -779,7 +779,7 @@ namespace XA_PB4
 					case (int)Common.PosColumn.Axis4_Acc :
 					{
 						long	lMaxAcc	= ((Common.DeviceData)Common.g_AxisDataList[3]).nDevMaxAcc ;
-						if ( ( int.Parse(flgdData_Next.Editor.Text) < 1 ) || ( int.Parse(flgdData_Next.Editor.Text) > lMaxAcc ) )
+						if ( ( bRet1 == false ) || ( nEdit < 1 ) || ( nEdit > lMaxAcc ) )
 						{	bRet = false;	}
 						break;
 					}
@@ -787,16 +787,16 @@ namespace XA_PB4
 					case (int)Common.PosColumn.H :
 					{
 						// Tool (H) and OUT accept 0 up to the limit in axis 0's device data.
-						if ( ( int.Parse(flgdData_Next.Editor.Text)  < 0 ) || 
-							( int.Parse(flgdData_Next.Editor.Text) > ((Common.DeviceData)Common.g_AxisDataList[0]).nDevMaxH ) )
+						if ( ( bRet1 == false ) || ( nEdit  < 0 ) || 
+							( nEdit > ((Common.DeviceData)Common.g_AxisDataList[0]).nDevMaxH ) )
 						{	bRet = false;	}
 						break;
 					}
 
 					case (int)Common.PosColumn.OUT :
 					{
-						if ( ( int.Parse(flgdData_Next.Editor.Text) < 0 ) || 
-							( int.Parse(flgdData_Next.Editor.Text) > ((Common.DeviceData)Common.g_AxisDataList[0]).nDevMaxOUT ) )
+						if ( ( bRet1 == false ) || ( nEdit < 0 ) || 
+							( nEdit > ((Common.DeviceData)Common.g_AxisDataList[0]).nDevMaxOUT ) )
 						{	bRet = false;	}
 						break;
 					}
