@@ -18,6 +18,11 @@ namespace XA_PB4
             // モニタリング中ならストップする
             StopMonitor();
 
+            if (!this.rdoMoveTest.Checked)
+            {
+                return;
+            }
+
             // 位置範囲チェック
             ArrayList arrRslt = new ArrayList();
             // Positions outside their range block the switch; the result dialog lists the
