@@ -316,7 +316,7 @@ namespace XA_PB4
                             }
 
                             // The '+' test runs before the '-' test. Any text with a '+' gives 2,
-                            // any other text with a '-' gives 3, exactly "N" gives 0, and
+                            // any other text with a '-' gives 3, exactly "N" or "n" gives 0, and
                             // everything else, including a plain number, gives 1.
                             if (flgdData[e.Row, e.Col].ToString().IndexOf('+') >= 0)
                             {
@@ -326,7 +326,7 @@ namespace XA_PB4
                             {
                                 pdata[m_nStartIdx + e.Row - D_POS_DATA_ROW].nWay = 3;
                             }
-                            else if (flgdData[e.Row, e.Col].ToString() == "N")
+                            else if (string.Equals(flgdData[e.Row, e.Col].ToString(), "N", StringComparison.OrdinalIgnoreCase))
                             {
                                 pdata[m_nStartIdx + e.Row - D_POS_DATA_ROW].nWay = 0;
                             }
