@@ -306,10 +306,13 @@ namespace XA_PB4
 			// The jump box's range comes from the No. column text, so it is always 1-based: the
 			// first shown row gives m_nStartIdx+1, and the row at m_nPositionNum+1 gives the last.
 			// If D_POS_DATA_ROW is 2, that is the last data row, so with m_nStartIdx 100 and 50
-			// rows the range is 101 to 150. If no rows were added (null data or zero count), these
-			// cells can hold no number, and int.Parse throws.
-			txtJump.Minimum = int.Parse(flgdData[D_POS_DATA_ROW,0].ToString());
-			txtJump.Maximum = int.Parse(flgdData[m_nPositionNum+1,0].ToString());
+			// rows the range is 101 to 150. If no rows were added (null data or zero count), the
+			// range is left as it was.
+			if( (m_arrPosInfo != null) && (Common.g_arrDeviceList != null) && (m_nPositionNum > 0) )
+			{
+				txtJump.Minimum = int.Parse(flgdData[D_POS_DATA_ROW,0].ToString());
+				txtJump.Maximum = int.Parse(flgdData[m_nPositionNum+1,0].ToString());
+			}
 
 			// 表示更新完了
 			PosDataSwap = false;
