@@ -20,6 +20,8 @@ namespace XA_PB4
 			int num = 0;
 			if (flgdData.Rows.Count <= D_POS_DATA_ROW + p_nIndex)
 			{
+				flgdData.Redraw = true;
+				flgdData_Next.Redraw = true;
 				return;
 			}
 			if (!bClickFlex)
@@ -407,12 +409,26 @@ namespace XA_PB4
 				num = flgdData_Next.Row + 1;
 			}
 			PosDataSwap = true;
-			Common.PositionData[] array = (Common.PositionData[])m_arrPosInfo.arrPosData[1];
-			Common.Insert(array, new Common.PositionData(), m_nStartIdx + num - D_POS_DATA_ROW);
-			Common.Insert(m_arrPosInfo.strComment, "", m_nStartIdx + num - D_POS_DATA_ROW);
 			// The grid row is added only while the step count stays below D_POS_MAX.
 			if (m_nStartIdx + m_nPositionNum < Common.D_POS_MAX)
 			{
+				int num2 = m_nStartIdx + num - D_POS_DATA_ROW;
+				for (int j = 0; j < m_arrPosInfo.arrPosData.Count; j++)
+				{
+					Common.PositionData[] array = (Common.PositionData[])m_arrPosInfo.arrPosData[j];
+					Common.Insert(array, new Common.PositionData(), num2);
+				}
+				for (int k = m_arrPosInfo.nH.Length - 1; num2 < k; k--)
+				{
+					m_arrPosInfo.nH[k] = m_arrPosInfo.nH[k - 1];
+				}
+				m_arrPosInfo.nH[num2] = 0;
+				for (int k = m_arrPosInfo.nOut.Length - 1; num2 < k; k--)
+				{
+					m_arrPosInfo.nOut[k] = m_arrPosInfo.nOut[k - 1];
+				}
+				m_arrPosInfo.nOut[num2] = 0;
+				Common.Insert(m_arrPosInfo.strComment, "", num2);
 				// The new row is built as one tab-separated line: step number, then velocity,
 				// acceleration and position for each shown axis, then output, interpolation and
 				// comment. This matches the column order used in UpdatePositionData.
