@@ -545,6 +545,10 @@ namespace XA_PB4
 		//********************************************************
 		private void rdoTeaching_CheckedChanged(object sender, System.EventArgs e)
 		{
+			if (this.rdoTeaching.Checked == false)
+			{
+				return;
+			}
 			bool bWithPG = false;
 			ArrayList arrRslt = new ArrayList();
 			// Each early return below first sets rdoInput.Checked, which runs
