@@ -362,9 +362,10 @@ namespace XA_PB4
             }
 
             // ファイルのオープン
-            StreamWriter sw = new StreamWriter(p_strFileName, false, System.Text.Encoding.GetEncoding("shift_jis"));
+            StreamWriter sw = null;
             try
             {
+                sw = new StreamWriter(p_strFileName, false, System.Text.Encoding.GetEncoding("shift_jis"));
                 // データの出力を行う
                 string strText = "";
 
@@ -475,7 +476,10 @@ namespace XA_PB4
             }
             finally
             {
-                sw.Close();
+                if (sw != null)
+                {
+                    sw.Close();
+                }
             }
 
             return bRslt;
