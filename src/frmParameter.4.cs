@@ -32,12 +32,13 @@ namespace XA_PB4
                     // Builds the choices as a chain: size list, then speeds of the selected size,
                     // then strokes of the selected speed. Each later list depends on the selection
                     // made before it.
+                    num = 0;
                     for (num2 = 0; num2 < p_arrList.Count; num2++)
                     {
                         size = (Common.DeviceSize) p_arrList[num2];
                         ((ComboBox) controlArray[0]).Items.Add(size.strSize);
                         // The axis's stored index is selected when it is within the list;
-                        // otherwise num keeps its earlier value.
+                        // otherwise num stays 0.
                         if (num2 == ((Common.DeviceData) Common.g_AxisDataList[i]).nDevSize)
                         {
                             num = num2;
@@ -58,6 +59,7 @@ namespace XA_PB4
                     }
                     ((ComboBox) controlArray2[0]).SelectedIndex = num;
                     speed = (Common.DeviceSpeed) size.arrSpeedList[num];
+                    num = 0;
                     ((ComboBox) controlArray3[0]).Items.Clear();
                     for (num2 = 0; num2 < speed.arrDetailList.Count; num2++)
                     {
