@@ -60,8 +60,8 @@ namespace XA_PB4
             }
             else
             {
-                // The H, OUT, speed and acceleration cases call int.Parse directly, so text that
-                // is not an integer throws here instead of clearing bValuecheck.
+                // The H, OUT, speed and acceleration cases take the integer parsed above, so text
+                // that is not an integer clears bValuecheck.
                 switch (e.Col)
                 {
                     //実座標
@@ -161,7 +161,7 @@ namespace XA_PB4
                     //軸１速度
                     case (int)Common.PosColumn.Axis1_Vel:
                         long nMaxVel1 = ((Common.DeviceData)Common.g_AxisDataList[0]).nDevMaxVel;
-                        if (int.Parse(flgdData.Editor.Text) < 1 || int.Parse(flgdData.Editor.Text) > nMaxVel1)
+                        if (!IResult || iResult < 1 || iResult > nMaxVel1)
                         {
                             bValuecheck = false;
                         }
@@ -169,7 +169,7 @@ namespace XA_PB4
                     //軸２速度
                     case (int)Common.PosColumn.Axis2_Vel:
                         long nMaxVel2 = ((Common.DeviceData)Common.g_AxisDataList[1]).nDevMaxVel;
-                        if (int.Parse(flgdData.Editor.Text) < 1 || int.Parse(flgdData.Editor.Text) > nMaxVel2)
+                        if (!IResult || iResult < 1 || iResult > nMaxVel2)
                         {
                             bValuecheck = false;
                         }
@@ -177,7 +177,7 @@ namespace XA_PB4
                     //軸３速度
                     case (int)Common.PosColumn.Axis3_Vel:
                         long nMaxVel3 = ((Common.DeviceData)Common.g_AxisDataList[2]).nDevMaxVel;
-                        if (int.Parse(flgdData.Editor.Text) < 1 || int.Parse(flgdData.Editor.Text) > nMaxVel3)
+                        if (!IResult || iResult < 1 || iResult > nMaxVel3)
                         {
                             bValuecheck = false;
                         }
@@ -185,7 +185,7 @@ namespace XA_PB4
                     //軸４速度
                     case (int)Common.PosColumn.Axis4_Vel:
                         long nMaxVel4 = ((Common.DeviceData)Common.g_AxisDataList[3]).nDevMaxVel;
-                        if (int.Parse(flgdData.Editor.Text) < 1 || int.Parse(flgdData.Editor.Text) > nMaxVel4)
+                        if (!IResult || iResult < 1 || iResult > nMaxVel4)
                         {
                             bValuecheck = false;
                         }
@@ -193,7 +193,7 @@ namespace XA_PB4
                     //軸１加速度
                     case (int)Common.PosColumn.Axis1_Acc:
                         long nMaxAcc1 = ((Common.DeviceData)Common.g_AxisDataList[0]).nDevMaxAcc;
-                        if (int.Parse(flgdData.Editor.Text) < 1 || int.Parse(flgdData.Editor.Text) > nMaxAcc1)
+                        if (!IResult || iResult < 1 || iResult > nMaxAcc1)
                         {
                             bValuecheck = false;
                         }
@@ -201,7 +201,7 @@ namespace XA_PB4
                     //軸２加速度
                     case (int)Common.PosColumn.Axis2_Acc:
                         long nMaxAcc2 = ((Common.DeviceData)Common.g_AxisDataList[1]).nDevMaxAcc;
-                        if (int.Parse(flgdData.Editor.Text) < 1 || int.Parse(flgdData.Editor.Text) > nMaxAcc2)
+                        if (!IResult || iResult < 1 || iResult > nMaxAcc2)
                         {
                             bValuecheck = false;
                         }
@@ -209,7 +209,7 @@ namespace XA_PB4
                     //軸３加速度
                     case (int)Common.PosColumn.Axis3_Acc:
                         long nMaxAcc3 = ((Common.DeviceData)Common.g_AxisDataList[2]).nDevMaxAcc;
-                        if (int.Parse(flgdData.Editor.Text) < 1 || int.Parse(flgdData.Editor.Text) > nMaxAcc3)
+                        if (!IResult || iResult < 1 || iResult > nMaxAcc3)
                         {
                             bValuecheck = false;
                         }
@@ -217,21 +217,21 @@ namespace XA_PB4
                     //軸４加速度
                     case (int)Common.PosColumn.Axis4_Acc:
                         long nMaxAcc4 = ((Common.DeviceData)Common.g_AxisDataList[3]).nDevMaxAcc;
-                        if (int.Parse(flgdData.Editor.Text) < 1 || int.Parse(flgdData.Editor.Text) > nMaxAcc4)
+                        if (!IResult || iResult < 1 || iResult > nMaxAcc4)
                         {
                             bValuecheck = false;
                         }
                         break;
                     //H情報
                     case (int)Common.PosColumn.H:
-                        if (int.Parse(flgdData.Editor.Text) < 0 || int.Parse(flgdData.Editor.Text) > ((Common.DeviceData)Common.g_AxisDataList[(int)Common.AxisNo.Axis1]).nDevMaxH)
+                        if (!IResult || iResult < 0 || iResult > ((Common.DeviceData)Common.g_AxisDataList[(int)Common.AxisNo.Axis1]).nDevMaxH)
                         {
                             bValuecheck = false;
                         }
                         break;
                     //OUT情報
                     case (int)Common.PosColumn.OUT:
-                        if (int.Parse(flgdData.Editor.Text) < 0 || int.Parse(flgdData.Editor.Text) > ((Common.DeviceData)Common.g_AxisDataList[(int)Common.AxisNo.Axis1]).nDevMaxOUT)
+                        if (!IResult || iResult < 0 || iResult > ((Common.DeviceData)Common.g_AxisDataList[(int)Common.AxisNo.Axis1]).nDevMaxOUT)
                         {
                             bValuecheck = false;
                         }
@@ -818,10 +818,8 @@ namespace XA_PB4
                 //位置番号の始点終点
                 int nStart =
                   int.Parse(flgdData[flgdData.Row, 0].ToString());
-                // Both ends are read from flgdData.Row, so nStart and nEnd are always equal and
-                // the swap below never runs.
                 int nEnd =
-                  int.Parse(flgdData[flgdData.Row, 0].ToString());
+                  int.Parse(flgdData[flgdData.RowSel, 0].ToString());
 
                 //始点＞終点の場合、入れ替える
                 if (nEnd < nStart)

@@ -293,7 +293,7 @@ namespace XA_PB4.Tests
             // column, typed text, accepted (speed max 75 on axis 1; pulses max 6667 on axis 1)
             object[][] cases =
             {
-                new object[] { 1, "0", false }, new object[] { 1, "75", true }, new object[] { 1, "76", false },
+                new object[] { 1, "0", false }, new object[] { 1, "75", true }, new object[] { 1, "76", false }, new object[] { 1, "99999999999", false },
                 new object[] { 2, "0", false }, new object[] { 2, "200", true }, new object[] { 2, "201", false },
                 new object[] { 3, "6667", true }, new object[] { 3, "6668", false },
                 new object[] { 13, "1", true }, new object[] { 13, "2", false },
