@@ -303,13 +303,13 @@ namespace XA_PB4
                             p_strRecive = p_strRecive.Substring(p_strRecive.LastIndexOf("0%%"));
 
                             bRtn = false;
-                            ErrNo = -3;
+                            ErrNo = Common.D_COMMERR_COMERRCD;
                         }
                         //コマンドと同じじゃないエラー：コマンドの頭３文字で確認する
                         else if (p_strRecive.Substring(0, 3).CompareTo(p_strSend.Substring(0, 3)) != 0)
                         {
                             bRtn = false;
-                            ErrNo = -4;
+                            ErrNo = Common.D_COMMERR_UNKNOWNCD;
                             // For a wrong reply the out string carries both the sent and received
                             // text, so callers get a ready-made log line instead of the raw reply.
                             p_strRecive = "[SendData] : " + p_strSend + "[RecvData] : " + p_strRecive;
@@ -317,7 +317,7 @@ namespace XA_PB4
                         else if ( p_strRecive.Length != p_nReciveNum )
                         {
                             bRtn = false;
-                            ErrNo = -4;
+                            ErrNo = Common.D_COMMERR_UNKNOWNCD;
                             p_strRecive = "[SendData] : " + p_strSend + "[RecvData] : " + p_strRecive;
                         }
                     }
@@ -401,20 +401,20 @@ namespace XA_PB4
                             p_strRecive = p_strRecive.Substring( p_strRecive.LastIndexOf("0%%"));
 
                             bRtn = false;
-                            ErrNo = -3;
+                            ErrNo = Common.D_COMMERR_COMERRCD;
                         }
                         //返事じゃないエラー
                         else if (p_strRecive.Length != p_nReciveNum)
                         {
                             bRtn = false;
-                            ErrNo = -4;
+                            ErrNo = Common.D_COMMERR_UNKNOWNCD;
                             p_strRecive = "[SendData] : " + p_strSend + "[RecvData] : " + p_strRecive;
                         }
                         //コマンドと同じじゃないエラー：コマンドの頭３文字で確認する
                         else if (p_strRecive.Substring(0, 3).CompareTo(p_strSend.Substring(0, 3)) != 0)
                         {
                             bRtn = false;
-                            ErrNo = -4;
+                            ErrNo = Common.D_COMMERR_UNKNOWNCD;
                             p_strRecive = "[SendData] : " + p_strSend + "[RecvData] : " + p_strRecive;
                         }
                     }

@@ -41,12 +41,12 @@ namespace XA_PB4
                     // ErrNo -3 and -4 mean the board answered with an error reply, so the port
                     // stays open; any other failure is treated as a link fault and closes the port
                     // so the next call reopens it.
-                    if (Common.g_Comm.ErrNo == -3)
+                    if (Common.g_Comm.ErrNo == Common.D_COMMERR_COMERRCD)
                     {
                         this.DispErrContents(strRcv);
                         lblStatus.Text = Common.GetResourceStr(415);
                     }
-                    else if (Common.g_Comm.ErrNo == -4)
+                    else if (Common.g_Comm.ErrNo == Common.D_COMMERR_UNKNOWNCD)
                     {
                         this.DispUnknownErrContents(strRcv);
                     }
@@ -131,12 +131,12 @@ namespace XA_PB4
 
                 if (cmdSending == false)
                 {
-                    if (Common.g_Comm.ErrNo == -3)
+                    if (Common.g_Comm.ErrNo == Common.D_COMMERR_COMERRCD)
                     {
                         this.DispErrContents(strRcv);
                         lblStatus.Text = Common.GetResourceStr(415);
                     }
-                    else if (Common.g_Comm.ErrNo == -4)
+                    else if (Common.g_Comm.ErrNo == Common.D_COMMERR_UNKNOWNCD)
                     {
                         this.DispUnknownErrContents(strRcv);
                     }
@@ -200,12 +200,12 @@ namespace XA_PB4
 
                 if (Common.g_Comm.StartSend("0RB\r\n", 10, out strRcv) == false)
                 {
-                    if (Common.g_Comm.ErrNo == -3)
+                    if (Common.g_Comm.ErrNo == Common.D_COMMERR_COMERRCD)
                     {
                         this.DispErrContents(strRcv);
                         lblStatus.Text = Common.GetResourceStr(415);
                     }
-                    else if (Common.g_Comm.ErrNo == -4)
+                    else if (Common.g_Comm.ErrNo == Common.D_COMMERR_UNKNOWNCD)
                     {
                         this.DispUnknownErrContents(strRcv);
                     }
@@ -273,12 +273,12 @@ namespace XA_PB4
 
                 if (cmdSending == false)
                 {
-                    if (Common.g_Comm.ErrNo == -3)
+                    if (Common.g_Comm.ErrNo == Common.D_COMMERR_COMERRCD)
                     {
                         this.DispErrContents(strRcv);
                         lblStatus.Text = Common.GetResourceStr(415);
                     }
-                    else if (Common.g_Comm.ErrNo == -4)
+                    else if (Common.g_Comm.ErrNo == Common.D_COMMERR_UNKNOWNCD)
                     {
                         this.DispUnknownErrContents(strRcv);
                     }
@@ -361,12 +361,12 @@ namespace XA_PB4
 
                 if (Common.g_Comm.StartSend(strSend, 5, out strRcv) == false)
                 {
-                    if (Common.g_Comm.ErrNo == -3)
+                    if (Common.g_Comm.ErrNo == Common.D_COMMERR_COMERRCD)
                     {
                         this.DispErrContents(strRcv);
                         lblStatus.Text = Common.GetResourceStr(415);
                     }
-                    else if (Common.g_Comm.ErrNo == -4)
+                    else if (Common.g_Comm.ErrNo == Common.D_COMMERR_UNKNOWNCD)
                     {
                         this.DispUnknownErrContents(strRcv);
                     }
@@ -443,12 +443,12 @@ namespace XA_PB4
 
                 if (cmdSending == false)
                 {
-                    if (Common.g_Comm.ErrNo == -3)
+                    if (Common.g_Comm.ErrNo == Common.D_COMMERR_COMERRCD)
                     {
                         this.DispErrContents(strRcv);
                         lblStatus.Text = Common.GetResourceStr(415);
                     }
-                    else if (Common.g_Comm.ErrNo == -4)
+                    else if (Common.g_Comm.ErrNo == Common.D_COMMERR_UNKNOWNCD)
                     {
                         this.DispUnknownErrContents(strRcv);
                     }
@@ -494,12 +494,12 @@ namespace XA_PB4
 
                 if (Common.g_Comm.StartSend(strSend, 10, out strRcv) == false)
                 {
-                    if (Common.g_Comm.ErrNo == -3)
+                    if (Common.g_Comm.ErrNo == Common.D_COMMERR_COMERRCD)
                     {
                         this.DispErrContents(strRcv);
                         lblStatus.Text = Common.GetResourceStr(415);
                     }
-                    else if (Common.g_Comm.ErrNo == -4)
+                    else if (Common.g_Comm.ErrNo == Common.D_COMMERR_UNKNOWNCD)
                     {
                         this.DispUnknownErrContents(strRcv);
                     }
@@ -555,12 +555,12 @@ namespace XA_PB4
 
                 if (cmdSending == false)
                 {
-                    if (Common.g_Comm.ErrNo == -3)
+                    if (Common.g_Comm.ErrNo == Common.D_COMMERR_COMERRCD)
                     {
                         this.DispErrContents(strRcv);
                         lblStatus.Text = Common.GetResourceStr(415);
                     }
-                    else if (Common.g_Comm.ErrNo == -4)
+                    else if (Common.g_Comm.ErrNo == Common.D_COMMERR_UNKNOWNCD)
                     {
                         this.DispUnknownErrContents(strRcv);
                     }
@@ -609,12 +609,12 @@ namespace XA_PB4
 
                 if (Common.g_Comm.StartSend(strSend, 32, out strRcv) == false)
                 {
-                    if (Common.g_Comm.ErrNo == -3)
+                    if (Common.g_Comm.ErrNo == Common.D_COMMERR_COMERRCD)
                     {
                         this.DispErrContents(strRcv);
                         lblStatus.Text = Common.GetResourceStr(415);
                     }
-                    else if (Common.g_Comm.ErrNo == -4)
+                    else if (Common.g_Comm.ErrNo == Common.D_COMMERR_UNKNOWNCD)
                     {
                         this.DispUnknownErrContents(strRcv);
                     }
@@ -659,12 +659,12 @@ namespace XA_PB4
 
                 if (Common.g_Comm.StartSend(strSend, 17, out strRcv) == false)
                 {
-                    if (Common.g_Comm.ErrNo == -3)
+                    if (Common.g_Comm.ErrNo == Common.D_COMMERR_COMERRCD)
                     {
                         this.DispErrContents(strRcv);
                         lblStatus.Text = Common.GetResourceStr(415);
                     }
-                    else if (Common.g_Comm.ErrNo == -4)
+                    else if (Common.g_Comm.ErrNo == Common.D_COMMERR_UNKNOWNCD)
                     {
                         this.DispUnknownErrContents(strRcv);
                     }
@@ -724,12 +724,12 @@ namespace XA_PB4
 
                 if (cmdSending == false)
                 {
-                    if (Common.g_Comm.ErrNo == -3)
+                    if (Common.g_Comm.ErrNo == Common.D_COMMERR_COMERRCD)
                     {
                         this.DispErrContents(strRcv);
                         lblStatus.Text = Common.GetResourceStr(415);
                     }
-                    else if (Common.g_Comm.ErrNo == -4)
+                    else if (Common.g_Comm.ErrNo == Common.D_COMMERR_UNKNOWNCD)
                     {
                         this.DispUnknownErrContents(strRcv);
                     }
@@ -782,12 +782,12 @@ namespace XA_PB4
 
                 if (Common.g_Comm.StartSend(strSend, 16, out strRcv) == false)
                 {
-                    if (Common.g_Comm.ErrNo == -3)
+                    if (Common.g_Comm.ErrNo == Common.D_COMMERR_COMERRCD)
                     {
                         this.DispErrContents(strRcv);
                         lblStatus.Text = Common.GetResourceStr(415);
                     }
-                    else if (Common.g_Comm.ErrNo == -4)
+                    else if (Common.g_Comm.ErrNo == Common.D_COMMERR_UNKNOWNCD)
                     {
                         this.DispUnknownErrContents(strRcv);
                     }
@@ -851,12 +851,12 @@ namespace XA_PB4
 
                 if (cmdSending == false)
                 {
-                    if (Common.g_Comm.ErrNo == -3)
+                    if (Common.g_Comm.ErrNo == Common.D_COMMERR_COMERRCD)
                     {
                         this.DispErrContents(strRcv);
                         lblStatus.Text = Common.GetResourceStr(415);
                     }
-                    else if (Common.g_Comm.ErrNo == -4)
+                    else if (Common.g_Comm.ErrNo == Common.D_COMMERR_UNKNOWNCD)
                     {
                         this.DispUnknownErrContents(strRcv);
                     }
@@ -908,12 +908,12 @@ namespace XA_PB4
 
                 if (Common.g_Comm.StartSend(strSend, 5, out strRcv) == false)
                 {
-                    if (Common.g_Comm.ErrNo == -3)
+                    if (Common.g_Comm.ErrNo == Common.D_COMMERR_COMERRCD)
                     {
                         this.DispErrContents(strRcv);
                         lblStatus.Text = Common.GetResourceStr(415);
                     }
-                    else if (Common.g_Comm.ErrNo == -4)
+                    else if (Common.g_Comm.ErrNo == Common.D_COMMERR_UNKNOWNCD)
                     {
                         this.DispUnknownErrContents(strRcv);
                     }
@@ -973,12 +973,12 @@ namespace XA_PB4
 
                 if (Common.g_Comm.StartSend(strSend, 5, out strRcv) == false)
                 {
-                    if (Common.g_Comm.ErrNo == -3)
+                    if (Common.g_Comm.ErrNo == Common.D_COMMERR_COMERRCD)
                     {
                         this.DispErrContents(strRcv);
                         lblStatus.Text = Common.GetResourceStr(415);
                     }
-                    else if (Common.g_Comm.ErrNo == -4)
+                    else if (Common.g_Comm.ErrNo == Common.D_COMMERR_UNKNOWNCD)
                     {
                         this.DispUnknownErrContents(strRcv);
                     }
@@ -1044,12 +1044,12 @@ namespace XA_PB4
 
                 if (Common.g_Comm.StartSend(strSend2, 5, out strRcv) == false)
                 {
-                    if (Common.g_Comm.ErrNo == -3)
+                    if (Common.g_Comm.ErrNo == Common.D_COMMERR_COMERRCD)
                     {
                         this.DispErrContents(strRcv);
                         lblStatus.Text = Common.GetResourceStr(415);
                     }
-                    else if (Common.g_Comm.ErrNo == -4)
+                    else if (Common.g_Comm.ErrNo == Common.D_COMMERR_UNKNOWNCD)
                     {
                         this.DispUnknownErrContents(strRcv);
                     }
@@ -1113,12 +1113,12 @@ namespace XA_PB4
 
                 if (Common.g_Comm.StartSend(strSend2, 5, out strRcv) == false)
                 {
-                    if (Common.g_Comm.ErrNo == -3)
+                    if (Common.g_Comm.ErrNo == Common.D_COMMERR_COMERRCD)
                     {
                         this.DispErrContents(strRcv);
                         lblStatus.Text = Common.GetResourceStr(415);
                     }
-                    else if (Common.g_Comm.ErrNo == -4)
+                    else if (Common.g_Comm.ErrNo == Common.D_COMMERR_UNKNOWNCD)
                     {
                         this.DispUnknownErrContents(strRcv);
                     }
@@ -1159,12 +1159,12 @@ namespace XA_PB4
                 // The stop command takes no axis argument.
                 if (Common.g_Comm.StartSend("0SP\r\n", 5, out strRcv) == false)
                 {
-                    if (Common.g_Comm.ErrNo == -3)
+                    if (Common.g_Comm.ErrNo == Common.D_COMMERR_COMERRCD)
                     {
                         this.DispErrContents(strRcv);
                         lblStatus.Text = Common.GetResourceStr(415);
                     }
-                    else if (Common.g_Comm.ErrNo == -4)
+                    else if (Common.g_Comm.ErrNo == Common.D_COMMERR_UNKNOWNCD)
                     {
                         this.DispUnknownErrContents(strRcv);
                     }

@@ -53,11 +53,11 @@ namespace XA_PB4
                 {
                     // ErrNo -3 and -4 carry a reply that is shown to the user. Any other error is
                     // treated as a link failure and closes the port, so the next call reopens it.
-                    if (Common.g_Comm.ErrNo == -3)
+                    if (Common.g_Comm.ErrNo == Common.D_COMMERR_COMERRCD)
                     {
                         DispErrContents(strRecvData);
                     }
-                    else if (Common.g_Comm.ErrNo == -4)
+                    else if (Common.g_Comm.ErrNo == Common.D_COMMERR_UNKNOWNCD)
                     {
                         DispUnknownErrContents(strRecvData);
                     }
@@ -157,11 +157,11 @@ namespace XA_PB4
 
                 if (bSend == false)
                 {
-                    if (Common.g_Comm.ErrNo == -3)
+                    if (Common.g_Comm.ErrNo == Common.D_COMMERR_COMERRCD)
                     {
                         DispErrContents(strRecvData);
                     }
-                    else if (Common.g_Comm.ErrNo == -4)
+                    else if (Common.g_Comm.ErrNo == Common.D_COMMERR_UNKNOWNCD)
                     {
                         DispUnknownErrContents(strRecvData);
                     }
@@ -199,11 +199,11 @@ namespace XA_PB4
 
                     if (bSend == false)
                     {
-                        if (Common.g_Comm.ErrNo == -3)
+                        if (Common.g_Comm.ErrNo == Common.D_COMMERR_COMERRCD)
                         {
                             DispErrContents(strRecvData);
                         }
-                        else if (Common.g_Comm.ErrNo == -4)
+                        else if (Common.g_Comm.ErrNo == Common.D_COMMERR_UNKNOWNCD)
                         {
                             DispUnknownErrContents(strRecvData);
                         }
@@ -297,13 +297,13 @@ namespace XA_PB4
                     if (bSend == false)
                     {
                         bRet = false;
-                        if (Common.g_Comm.ErrNo == -3)
+                        if (Common.g_Comm.ErrNo == Common.D_COMMERR_COMERRCD)
                         {
                             DispErrContents(strRecvData);
                             // A failed reply stops reading the remaining axes.
                             break;
                         }
-                        else if (Common.g_Comm.ErrNo == -4)
+                        else if (Common.g_Comm.ErrNo == Common.D_COMMERR_UNKNOWNCD)
                         {
                             DispUnknownErrContents(strRecvData);
                             break;
@@ -474,11 +474,11 @@ namespace XA_PB4
 
                     if (bSend == false)
                     {
-                        if (Common.g_Comm.ErrNo == -3)
+                        if (Common.g_Comm.ErrNo == Common.D_COMMERR_COMERRCD)
                         {
                             DispErrContents(strRecvData);
                         }
-                        else if (Common.g_Comm.ErrNo == -4)
+                        else if (Common.g_Comm.ErrNo == Common.D_COMMERR_UNKNOWNCD)
                         {
                             DispUnknownErrContents(strRecvData);
                         }
@@ -546,11 +546,11 @@ namespace XA_PB4
 
                 if (bSend == false)
                 {
-                    if (Common.g_Comm.ErrNo == -3)
+                    if (Common.g_Comm.ErrNo == Common.D_COMMERR_COMERRCD)
                     {
                         DispErrContents(strRecvData);
                     }
-                    else if (Common.g_Comm.ErrNo == -4)
+                    else if (Common.g_Comm.ErrNo == Common.D_COMMERR_UNKNOWNCD)
                     {
                         DispUnknownErrContents(strRecvData);
                     }
@@ -694,11 +694,11 @@ namespace XA_PB4
                         bSend = Common.g_Comm.StartSend(strSendData, 38, out strRecvData);
                         if (bSend == false)
                         {
-                            if (Common.g_Comm.ErrNo == -3)
+                            if (Common.g_Comm.ErrNo == Common.D_COMMERR_COMERRCD)
                             {
                                 DispErrContents(strRecvData);
                             }
-                            else if (Common.g_Comm.ErrNo == -4)
+                            else if (Common.g_Comm.ErrNo == Common.D_COMMERR_UNKNOWNCD)
                             {
                                 DispUnknownErrContents(strRecvData);
                             }
@@ -1308,11 +1308,11 @@ namespace XA_PB4
                         if (Common.g_Comm.StartSend(
                                 "0WD" + strSendData + "\r\n", 6, out strRecvData) == false)
                         {
-                            if (Common.g_Comm.ErrNo == -3)
+                            if (Common.g_Comm.ErrNo == Common.D_COMMERR_COMERRCD)
                             {
                                 DispErrContents(strRecvData);
                             }
-                            else if (Common.g_Comm.ErrNo == -4)
+                            else if (Common.g_Comm.ErrNo == Common.D_COMMERR_UNKNOWNCD)
                             {
                                 DispUnknownErrContents(strRecvData);
                             }
@@ -1345,11 +1345,11 @@ namespace XA_PB4
                         // success gives the controller time before the next exchange.
                         if (Common.g_Comm.StartSend("0WE2\r\n", 6, out strRecvData) == false)
                         {
-                            if (Common.g_Comm.ErrNo == -3)
+                            if (Common.g_Comm.ErrNo == Common.D_COMMERR_COMERRCD)
                             {
                                 DispErrContents(strRecvData);
                             }
-                            else if (Common.g_Comm.ErrNo == -4)
+                            else if (Common.g_Comm.ErrNo == Common.D_COMMERR_UNKNOWNCD)
                             {
                                 DispUnknownErrContents(strRecvData);
                             }

@@ -780,12 +780,12 @@ namespace XA_PB4
                     // ErrNo -3 is handled as a controller error reply and -4 as an unknown reply;
                     // in both cases the port stays open. Any other failure is treated as a
                     // transport fault and closes the port.
-                    if (Common.g_Comm.ErrNo == -3)
+                    if (Common.g_Comm.ErrNo == Common.D_COMMERR_COMERRCD)
                     {
                         this.DispErrContents(text);
                         this.lblStatus.Text = Common.GetResourceStr(415);
                     }
-                    else if (Common.g_Comm.ErrNo == -4)
+                    else if (Common.g_Comm.ErrNo == Common.D_COMMERR_UNKNOWNCD)
                     {
                         this.DispUnknownErrContents(text);
                     }
@@ -855,12 +855,12 @@ namespace XA_PB4
                 Common.g_Comm.Timeout = Common.D_COMM_TIME_OUT_SHORT;
                 if (!Common.g_Comm.StartSend("0RV\r\n", 11, out text))
                 {
-                    if (Common.g_Comm.ErrNo == -3)
+                    if (Common.g_Comm.ErrNo == Common.D_COMMERR_COMERRCD)
                     {
                         this.DispErrContents(text);
                         this.lblStatus.Text = Common.GetResourceStr(415);
                     }
-                    else if (Common.g_Comm.ErrNo == -4)
+                    else if (Common.g_Comm.ErrNo == Common.D_COMMERR_UNKNOWNCD)
                     {
                         this.DispUnknownErrContents(text);
                     }
@@ -930,13 +930,13 @@ namespace XA_PB4
                     // fewer entries than p_nAxisNum.
                     if (!Common.g_Comm.StartSend("0RV" + (i + 1).ToString() + "\r\n", 12, out text))
                     {
-                        if (Common.g_Comm.ErrNo == -3)
+                        if (Common.g_Comm.ErrNo == Common.D_COMMERR_COMERRCD)
                         {
                             this.DispErrContents(text);
                             this.lblStatus.Text = Common.GetResourceStr(415);
                             break;
                         }
-                        if (Common.g_Comm.ErrNo == -4)
+                        if (Common.g_Comm.ErrNo == Common.D_COMMERR_UNKNOWNCD)
                         {
                             this.DispUnknownErrContents(text);
                             break;
@@ -1010,12 +1010,12 @@ namespace XA_PB4
                 Common.g_Comm.Timeout = Common.D_COMM_TIME_OUT_SHORT;
                 if (!Common.g_Comm.StartSend("0RV\r\n", 11, out text))
                 {
-                    if (Common.g_Comm.ErrNo == -3)
+                    if (Common.g_Comm.ErrNo == Common.D_COMMERR_COMERRCD)
                     {
                         this.DispErrContents(text);
                         this.lblStatus.Text = Common.GetResourceStr(415);
                     }
-                    else if (Common.g_Comm.ErrNo == -4)
+                    else if (Common.g_Comm.ErrNo == Common.D_COMMERR_UNKNOWNCD)
                     {
                         this.DispUnknownErrContents(text);
                     }
@@ -1064,12 +1064,12 @@ namespace XA_PB4
                 Common.g_Comm.Timeout = Common.D_COMM_TIME_OUT_SHORT;
                 if (!Common.g_Comm.StartSend("0AR\r\n", 5, out text))
                 {
-                    if (Common.g_Comm.ErrNo == -3)
+                    if (Common.g_Comm.ErrNo == Common.D_COMMERR_COMERRCD)
                     {
                         this.DispErrContents(text);
                         this.lblStatus.Text = Common.GetResourceStr(415);
                     }
-                    else if (Common.g_Comm.ErrNo == -4)
+                    else if (Common.g_Comm.ErrNo == Common.D_COMMERR_UNKNOWNCD)
                     {
                         this.DispUnknownErrContents(text);
                     }
@@ -1147,11 +1147,11 @@ namespace XA_PB4
                 Common.g_Comm.Timeout = Common.D_COMM_TIME_OUT_SHORT;
                 if (!Common.g_Comm.StartSend("0RW\r\n", 6, out text))
                 {
-                    if (Common.g_Comm.ErrNo == -3)
+                    if (Common.g_Comm.ErrNo == Common.D_COMMERR_COMERRCD)
                     {
                         this.DispErrContents(text);
                     }
-                    else if (Common.g_Comm.ErrNo == -4)
+                    else if (Common.g_Comm.ErrNo == Common.D_COMMERR_UNKNOWNCD)
                     {
                         this.DispUnknownErrContents(text);
                     }
@@ -1206,12 +1206,12 @@ namespace XA_PB4
                 if (!Common.g_Comm.StartSend("0RA\r\n", 6, out text))
                 {
                     Console.WriteLine(text.ToString());
-                    if (Common.g_Comm.ErrNo == -3)
+                    if (Common.g_Comm.ErrNo == Common.D_COMMERR_COMERRCD)
                     {
                         this.DispErrContents(text);
                         this.lblStatus.Text = Common.GetResourceStr(415);
                     }
-                    else if (Common.g_Comm.ErrNo == -4)
+                    else if (Common.g_Comm.ErrNo == Common.D_COMMERR_UNKNOWNCD)
                     {
                         this.DispUnknownErrContents(text);
                     }
