@@ -232,7 +232,6 @@ namespace XA_PB4
 						{
 							strData = arrPosData[m_nStartIdx+i].dPosition.ToString("f3");
 						}
-						String localStrData;
 						// nWay 0 hides the number and shows "N". 2 and 3 prefix "+" or "-" to the
 						// text already built, so a pulse of 500 becomes "+500" and a position of
 						// 12.5 becomes "-12.500". Any other value leaves the plain number.
@@ -244,16 +243,12 @@ namespace XA_PB4
 
 							// 1方向
 							case 2:
-								localStrData="";
-								localStrData = "+" + strData;
-								strData=localStrData;
+								strData = "+" + strData;
 							break;
 
 							// 1方向
 							case 3:
-								localStrData="";
-								localStrData = "-" + strData;
-								strData=localStrData;
+								strData = "-" + strData;
 							break;
 						}
 						flgdData.SetData(i+D_POS_DATA_ROW,3*axis+3,strData);
@@ -474,7 +469,6 @@ namespace XA_PB4
 							arrPosData[m_nStartIdx+y].dPosition = Common.GetPulseToMm((Common.DeviceData)Common.g_AxisDataList[axis],arrPosData[m_nStartIdx+y].nPulse);
 							strData = arrPosData[m_nStartIdx+y].dPosition.ToString("f3");
 						}
-						String localStrData="";
 						switch(arrPosData[m_nStartIdx+y].nWay)
 						{
 							case 0:
@@ -483,16 +477,12 @@ namespace XA_PB4
 
 							// 1方向
 							case 2:
-								localStrData="";
-								localStrData = "+" + strData;
-								strData=localStrData;
+								strData = "+" + strData;
 							break;
 
 							// 1方向
 							case 3:
-							    localStrData="";
-								localStrData = "-" + strData;
-								strData=localStrData;
+								strData = "-" + strData;
 							break;
 						}
 

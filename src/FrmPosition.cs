@@ -653,13 +653,13 @@ namespace XA_PB4
 			}
 
 			//ジョグ加減速度のセット
-			if (m_pParent.WriteJogAcc((int)Common.g_SystemInfo.nJogAcc) == false)
+			if (m_pParent.WriteJogAcc(Common.g_SystemInfo.nJogAcc) == false)
 			{
 				this.rdoInput.Checked = true;
 				return;
 			}
 			//移動速度と加減速度のセット
-			if (m_pParent.WriteMoveVelAcc((int)Common.g_SystemInfo.nMoveVel, (int)Common.g_SystemInfo.nMoveAcc) == false)
+			if (m_pParent.WriteMoveVelAcc(Common.g_SystemInfo.nMoveVel, Common.g_SystemInfo.nMoveAcc) == false)
 			{
 				this.rdoInput.Checked = true;
 				return;
