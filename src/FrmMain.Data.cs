@@ -156,11 +156,10 @@ namespace XA_PB4
 			Form[] mdiChildren = base.MdiChildren;
 			checked
 			{
-				int lastIdx = mdiChildren.Length - 1;
 				int idx = 0;
 				while (true)
 				{
-					if (idx <= lastIdx)
+					if (idx < mdiChildren.Length)
 					{
 						if (mdiChildren[idx].Name == frmPosition.Name)
 						{
@@ -267,10 +266,9 @@ namespace XA_PB4
 							Common.g_AxisDataList = (ArrayList)p_arrDeviceList.Clone();
 							Common.g_SystemInfo.nAxisNum = p_nLocalAxisNum;
 							int resourceIdx = 220;
-							int lastAxisIdx = Common.g_SystemInfo.nAxisNum - 1;
 							// Axis labels take consecutive resource strings starting at 220, one
 							// per axis. For example, 3 axes use 220, 221 and 222.
-							for (int i = 0; i <= lastAxisIdx; i++)
+							for (int i = 0; i < Common.g_SystemInfo.nAxisNum; i++)
 							{
 								Common.g_AxisNameList[i] = Common.GetResourceStr(resourceIdx) + ":" + ((Common.DeviceData)Common.g_AxisDataList[i]).strDeviceName;
 								resourceIdx++;
@@ -364,8 +362,7 @@ namespace XA_PB4
 			p_arrRslt.Clear();
 			checked
 			{
-				int lastPosIdx = p_nStartIdx + p_nPosNum - 1;
-				for (int i = p_nStartIdx; i <= lastPosIdx; i++)
+				for (int i = p_nStartIdx; i < p_nStartIdx + p_nPosNum; i++)
 				{
 					Common.PosErrorData posErrorData = new Common.PosErrorData();
 					bool hasError = false;
@@ -373,12 +370,10 @@ namespace XA_PB4
 					long value = 0L;
 					long maxValue = 0L;
 					long minValue = 0L;
-					int lastAxisIdx = Common.D_MAX_AXIS_NUM - 1;
-					for (int j = 0; j <= lastAxisIdx; j++)
+					for (int j = 0; j < Common.D_MAX_AXIS_NUM; j++)
 					{
 						Common.PositionData[] posData = (Common.PositionData[])p_PosInfo.arrPosData[j];
-						int lastItemIdx = 2;
-						for (int k = 0; k <= lastItemIdx; k++)
+						for (int k = 0; k <= 2; k++)
 						{
 							switch (k)
 							{
@@ -603,13 +598,11 @@ namespace XA_PB4
 			p_arrRslt.Clear();
 			checked
 			{
-				int lastPosIdx = ((ArrayList)p_arrPosData[0]).Count - 1;
-				for (int i = 0; i <= lastPosIdx; i++)
+				for (int i = 0; i < ((ArrayList)p_arrPosData[0]).Count; i++)
 				{
 					Common.PosErrorData posErrorData = new Common.PosErrorData();
 					bool hasError = false;
-					int lastAxisIdx = Common.D_MAX_AXIS_NUM - 1;
-					for (int j = 0; j <= lastAxisIdx; j++)
+					for (int j = 0; j < Common.D_MAX_AXIS_NUM; j++)
 					{
 						if (j < p_arrAxisNo.Count)
 						{
@@ -659,13 +652,11 @@ namespace XA_PB4
 			p_arrRslt.Clear();
 			checked
 			{
-				int lastPosIdx = p_nStartIdx + p_nPosNum - 1;
-				for (int i = p_nStartIdx; i <= lastPosIdx; i++)
+				for (int i = p_nStartIdx; i < p_nStartIdx + p_nPosNum; i++)
 				{
 					Common.PosErrorData posErrorData = new Common.PosErrorData();
 					bool hasError = false;
-					int lastAxisIdx = Common.D_MAX_AXIS_NUM - 1;
-					for (int j = 0; j <= lastAxisIdx; j++)
+					for (int j = 0; j < Common.D_MAX_AXIS_NUM; j++)
 					{
 						Common.PositionData[] srcData = (Common.PositionData[])p_PosInfoSrc.arrPosData[j];
 						Common.PositionData[] desData = (Common.PositionData[])p_PosInfoDes.arrPosData[j];
@@ -748,12 +739,10 @@ namespace XA_PB4
 			Common.g_PosInfo.arrPosData.Clear();
 			checked
 			{
-				int lastAxisIdx = Common.D_MAX_AXIS_NUM - 1;
-				for (int i = 0; i <= lastAxisIdx; i++)
+				for (int i = 0; i < Common.D_MAX_AXIS_NUM; i++)
 				{
 					Common.PositionData[] posData = new Common.PositionData[Common.D_POS_MAX];
-					int lastPosIdx = Common.D_POS_MAX - 1;
-					for (int j = 0; j <= lastPosIdx; j++)
+					for (int j = 0; j < Common.D_POS_MAX; j++)
 					{
 						posData[j] = new Common.PositionData();
 						// H, OUT and comment are reset once per axis pass, which is redundant but
