@@ -17,7 +17,7 @@ namespace XA_PB4
 			// Redraw stays off until the rebuild ends, so rows are not repainted one at a time.
 			flgdData.Redraw = false;
 			flgdData_Next.Redraw = false;
-			int num = 0;
+			int nColOffset = 0;
 			if (flgdData.Rows.Count <= D_POS_DATA_ROW + p_nIndex)
 			{
 				flgdData.Redraw = true;
@@ -45,10 +45,10 @@ namespace XA_PB4
 				flgdData_Next.Rows.RemoveRange(D_POS_DATA_ROW + p_nIndex, flgdData_Next.Rows.Count - (D_POS_DATA_ROW + p_nIndex));
 				for (int i = p_nIndex; i < m_nPositionNum; i++)
 				{
-					// num restarts at 1 for each row and grows by 2 per axis, so idx + num equals
-					// 3 * idx + 1. For example, axis idx = 2 gives num = 5, so velocity goes to
+					// nColOffset restarts at 1 for each row and grows by 2 per axis, so idx + nColOffset equals
+					// 3 * idx + 1. For example, axis idx = 2 gives nColOffset = 5, so velocity goes to
 					// column 7 and acceleration to column 8.
-					num = 1;
+					nColOffset = 1;
 					flgdData.Rows.Add();
 					flgdData_Next.Rows.Add();
 					flgdData.SetData(D_POS_DATA_ROW + i, 0, (m_nStartIdx + i + 1).ToString());
@@ -57,9 +57,9 @@ namespace XA_PB4
 					// Each axis owns three columns: 3*idx+1 is velocity, 3*idx+2 is acceleration
 					// and 3*(idx+1) is position. For axis 0 these are columns 1–3, and for axis 3
 					// they are columns 10–12.
-					for (int idx = 0; idx < m_arrPosInfo.arrPosData.Count; idx++, num += 2)
+					for (int idx = 0; idx < m_arrPosInfo.arrPosData.Count; idx++, nColOffset += 2)
 					{
-						Common.PositionData[] array = (Common.PositionData[])m_arrPosInfo.arrPosData[idx];
+						Common.PositionData[] arrPosData = (Common.PositionData[])m_arrPosInfo.arrPosData[idx];
 
 						int v_idx1 = 3 * idx + 1;
 						int v_idx2 = 3 * idx + 2;
@@ -95,41 +95,41 @@ namespace XA_PB4
 							flgdData_Next.SetCellStyle(D_POS_DATA_ROW + i, v_idx2_Next, "NormalRedColorCell_Next");
 							flgdData_Next.SetCellStyle(D_POS_DATA_ROW + i, v_idx3_Next, "NormalRedColorCell_Next");
 						}
-						flgdData.SetData(D_POS_DATA_ROW + i, idx + num, array[m_nStartIdx + i].nVel.ToString());
-						flgdData_Next.SetData(D_POS_DATA_ROW + i, idx + num, array[m_nStartIdx + i].nVel.ToString());
-						flgdData.SetData(D_POS_DATA_ROW + i, idx + num + 1, array[m_nStartIdx + i].nAcc.ToString());
-						flgdData_Next.SetData(D_POS_DATA_ROW + i, idx + num + 1, array[m_nStartIdx + i].nAcc.ToString());
-						string text = "";
+						flgdData.SetData(D_POS_DATA_ROW + i, idx + nColOffset, arrPosData[m_nStartIdx + i].nVel.ToString());
+						flgdData_Next.SetData(D_POS_DATA_ROW + i, idx + nColOffset, arrPosData[m_nStartIdx + i].nVel.ToString());
+						flgdData.SetData(D_POS_DATA_ROW + i, idx + nColOffset + 1, arrPosData[m_nStartIdx + i].nAcc.ToString());
+						flgdData_Next.SetData(D_POS_DATA_ROW + i, idx + nColOffset + 1, arrPosData[m_nStartIdx + i].nAcc.ToString());
+						string strPos = "";
 						// nDispMmUnit 0 shows raw pulses. Any other value shows millimetres with
 						// three decimals, for example 12.500.
 						if (Common.g_SystemInfo.nDispMmUnit == 0)
 						{
-							text = array[m_nStartIdx + i].nPulse.ToString();
+							strPos = arrPosData[m_nStartIdx + i].nPulse.ToString();
 						}
 						else
 						{
-							text = array[m_nStartIdx + i].dPosition.ToString("f3");
+							strPos = arrPosData[m_nStartIdx + i].dPosition.ToString("f3");
 						}
 						// nWay 0 shows "N" instead of a position, 1 shows the bare value, 2
 						// prefixes "+" and 3 prefixes "-". Any other value leaves the position
 						// cell unset.
-						switch (array[m_nStartIdx + i].nWay)
+						switch (arrPosData[m_nStartIdx + i].nWay)
 						{
 						case 0:
 							flgdData.SetData(D_POS_DATA_ROW + i, 3 * (idx + 1), "N");
 							flgdData_Next.SetData(D_POS_DATA_ROW + i, 3 * (idx + 1), "N");
 							break;
 						case 1:
-							flgdData.SetData(D_POS_DATA_ROW + i, 3 * (idx + 1), text);
-							flgdData_Next.SetData(D_POS_DATA_ROW + i, 3 * (idx + 1), text);
+							flgdData.SetData(D_POS_DATA_ROW + i, 3 * (idx + 1), strPos);
+							flgdData_Next.SetData(D_POS_DATA_ROW + i, 3 * (idx + 1), strPos);
 							break;
 						case 2:
-							flgdData.SetData(D_POS_DATA_ROW + i, 3 * (idx + 1), "+" + text);
-							flgdData_Next.SetData(D_POS_DATA_ROW + i, 3 * (idx + 1), "+" + text);
+							flgdData.SetData(D_POS_DATA_ROW + i, 3 * (idx + 1), "+" + strPos);
+							flgdData_Next.SetData(D_POS_DATA_ROW + i, 3 * (idx + 1), "+" + strPos);
 							break;
 						case 3:
-							flgdData.SetData(D_POS_DATA_ROW + i, 3 * (idx + 1), "-" + text);
-							flgdData_Next.SetData(D_POS_DATA_ROW + i, 3 * (idx + 1), "-" + text);
+							flgdData.SetData(D_POS_DATA_ROW + i, 3 * (idx + 1), "-" + strPos);
+							flgdData_Next.SetData(D_POS_DATA_ROW + i, 3 * (idx + 1), "-" + strPos);
 							break;
 						}
 					}
@@ -180,12 +180,12 @@ namespace XA_PB4
 			bool result = true;
 			if (Common.g_SystemInfo.nDispMmUnit == 0)
 			{
-				int result2 = 0;
-				if (int.TryParse(p_strData, out result2))
+				int nPulse = 0;
+				if (int.TryParse(p_strData, out nPulse))
 				{
 					// Multiplying by -1L does the negation in long arithmetic, so a limit of
 					// int.MinValue cannot overflow when negated.
-					if (result2 < p_Device.nDevMaxPulse * -1L || p_Device.nDevMaxPulse < result2)
+					if (nPulse < p_Device.nDevMaxPulse * -1L || p_Device.nDevMaxPulse < nPulse)
 					{
 						result = false;
 					}
@@ -197,10 +197,10 @@ namespace XA_PB4
 			}
 			else
 			{
-				double result3 = 0.0;
-				if (double.TryParse(p_strData, out result3))
+				double dPos = 0.0;
+				if (double.TryParse(p_strData, out dPos))
 				{
-					if (result3 < p_Device.nDevMaxStroke * -1 || p_Device.nDevMaxStroke < result3)
+					if (dPos < p_Device.nDevMaxStroke * -1 || p_Device.nDevMaxStroke < dPos)
 					{
 						result = false;
 					}
@@ -220,9 +220,9 @@ namespace XA_PB4
 		/// </summary>
 		public void UpdateDevice()
 		{
-			int num = 0;
-			int num2 = 0;
-			int num3 = 0;
+			int nVelCol = 0;
+			int nAccCol = 0;
+			int nPosCol = 0;
 			// Axis i maps to columns 3i+1 through 3i+3. With nAxisNum = 2, columns 7–12 are hidden
 			// in both grids.
 			for (int i = 0; i < Common.D_MAX_AXIS_NUM; i++)
@@ -230,43 +230,43 @@ namespace XA_PB4
 				switch (i)
 				{
 				case 0:
-					num = 1;
-					num2 = 2;
-					num3 = 3;
+					nVelCol = 1;
+					nAccCol = 2;
+					nPosCol = 3;
 					break;
 				case 1:
-					num = 4;
-					num2 = 5;
-					num3 = 6;
+					nVelCol = 4;
+					nAccCol = 5;
+					nPosCol = 6;
 					break;
 				case 2:
-					num = 7;
-					num2 = 8;
-					num3 = 9;
+					nVelCol = 7;
+					nAccCol = 8;
+					nPosCol = 9;
 					break;
 				case 3:
-					num = 10;
-					num2 = 11;
-					num3 = 12;
+					nVelCol = 10;
+					nAccCol = 11;
+					nPosCol = 12;
 					break;
 				}
 				if (i < Common.g_SystemInfo.nAxisNum)
 				{
-					flgdData.Cols[num].Width = D_AXIS_COL_WIDTH;
-					flgdData.Cols[num2].Width = D_AXIS_COL_WIDTH;
-					flgdData.Cols[num3].Width = D_AXIS_COL_WIDTH_VA;
-					flgdData_Next.Cols[num].Width = D_AXIS_COL_WIDTH;
-					flgdData_Next.Cols[num2].Width = D_AXIS_COL_WIDTH;
-					flgdData_Next.Cols[num3].Width = D_AXIS_COL_WIDTH_VA;
+					flgdData.Cols[nVelCol].Width = D_AXIS_COL_WIDTH;
+					flgdData.Cols[nAccCol].Width = D_AXIS_COL_WIDTH;
+					flgdData.Cols[nPosCol].Width = D_AXIS_COL_WIDTH_VA;
+					flgdData_Next.Cols[nVelCol].Width = D_AXIS_COL_WIDTH;
+					flgdData_Next.Cols[nAccCol].Width = D_AXIS_COL_WIDTH;
+					flgdData_Next.Cols[nPosCol].Width = D_AXIS_COL_WIDTH_VA;
 				}
 				else
 				{
-					flgdData.Cols[num].Width = 0;
-					flgdData.Cols[num2].Width = 0;
-					flgdData.Cols[num3].Width = 0;
-					flgdData_Next.Cols[num].Width = 0;
-					flgdData_Next.Cols[num2].Width = 0;
-					flgdData_Next.Cols[num3].Width = 0;
+					flgdData.Cols[nVelCol].Width = 0;
+					flgdData.Cols[nAccCol].Width = 0;
+					flgdData.Cols[nPosCol].Width = 0;
+					flgdData_Next.Cols[nVelCol].Width = 0;
+					flgdData_Next.Cols[nAccCol].Width = 0;
+					flgdData_Next.Cols[nPosCol].Width = 0;
 				}
 			}
 			// All three columns of an axis carry the same name in row 0.
@@ -292,23 +292,23 @@ namespace XA_PB4
 			FrmMain.TypeR4 = false;
 			// IndexOf finds "R" anywhere in the name and is case-sensitive, so a lowercase "r"
 			// does not set the flag.
-			int num4 = ((Common.DeviceData)Common.g_AxisDataList[0]).strDeviceName.IndexOf("R");
-			if (num4 >= 0)
+			int nRIndex = ((Common.DeviceData)Common.g_AxisDataList[0]).strDeviceName.IndexOf("R");
+			if (nRIndex >= 0)
 			{
 				FrmMain.TypeR1 = true;
 			}
-			num4 = ((Common.DeviceData)Common.g_AxisDataList[1]).strDeviceName.IndexOf("R");
-			if (num4 >= 0)
+			nRIndex = ((Common.DeviceData)Common.g_AxisDataList[1]).strDeviceName.IndexOf("R");
+			if (nRIndex >= 0)
 			{
 				FrmMain.TypeR2 = true;
 			}
-			num4 = ((Common.DeviceData)Common.g_AxisDataList[2]).strDeviceName.IndexOf("R");
-			if (num4 >= 0)
+			nRIndex = ((Common.DeviceData)Common.g_AxisDataList[2]).strDeviceName.IndexOf("R");
+			if (nRIndex >= 0)
 			{
 				FrmMain.TypeR3 = true;
 			}
-			num4 = ((Common.DeviceData)Common.g_AxisDataList[3]).strDeviceName.IndexOf("R");
-			if (num4 >= 0)
+			nRIndex = ((Common.DeviceData)Common.g_AxisDataList[3]).strDeviceName.IndexOf("R");
+			if (nRIndex >= 0)
 			{
 				FrmMain.TypeR4 = true;
 			}
@@ -352,14 +352,14 @@ namespace XA_PB4
 		/// </summary>
 		public void ChangeToNormalStyle(int p_nStartIdx, int p_nPositionNum)
 		{
-			int num = 0;
+			int nColOffset = 0;
 			for (int i = p_nStartIdx - m_nStartIdx; i < p_nStartIdx - m_nStartIdx + p_nPositionNum; i++)
 			{
-				num = 0;
+				nColOffset = 0;
 				for (int j = 0; j < m_arrPosInfo.arrPosData.Count; j++)
 				{
-					int num2 = 3 * j + 1;
-					if (num2 % 2 == 0)
+					int nFirstCol = 3 * j + 1;
+					if (nFirstCol % 2 == 0)
 					{
 						flgdData.SetCellStyle(D_POS_DATA_ROW + i, 3 * j + 1, "NormalCell");
 						flgdData.SetCellStyle(D_POS_DATA_ROW + i, 3 * j + 2, "NormalCell");
@@ -403,49 +403,49 @@ namespace XA_PB4
 		/// </summary>
 		public void AddRow()
 		{
-			int num = flgdData.Row + 1;
+			int nNewRow = flgdData.Row + 1;
 			if (bClickFlex)
 			{
-				num = flgdData_Next.Row + 1;
+				nNewRow = flgdData_Next.Row + 1;
 			}
 			PosDataSwap = true;
 			// The grid row is added only while the step count stays below D_POS_MAX.
 			if (m_nStartIdx + m_nPositionNum < Common.D_POS_MAX)
 			{
-				int num2 = m_nStartIdx + num - D_POS_DATA_ROW;
+				int nNewIdx = m_nStartIdx + nNewRow - D_POS_DATA_ROW;
 				for (int j = 0; j < m_arrPosInfo.arrPosData.Count; j++)
 				{
-					Common.PositionData[] array = (Common.PositionData[])m_arrPosInfo.arrPosData[j];
-					Common.Insert(array, new Common.PositionData(), num2);
+					Common.PositionData[] arrPosData = (Common.PositionData[])m_arrPosInfo.arrPosData[j];
+					Common.Insert(arrPosData, new Common.PositionData(), nNewIdx);
 				}
-				for (int k = m_arrPosInfo.nH.Length - 1; num2 < k; k--)
+				for (int k = m_arrPosInfo.nH.Length - 1; nNewIdx < k; k--)
 				{
 					m_arrPosInfo.nH[k] = m_arrPosInfo.nH[k - 1];
 				}
-				m_arrPosInfo.nH[num2] = 0;
-				for (int k = m_arrPosInfo.nOut.Length - 1; num2 < k; k--)
+				m_arrPosInfo.nH[nNewIdx] = 0;
+				for (int k = m_arrPosInfo.nOut.Length - 1; nNewIdx < k; k--)
 				{
 					m_arrPosInfo.nOut[k] = m_arrPosInfo.nOut[k - 1];
 				}
-				m_arrPosInfo.nOut[num2] = 0;
-				Common.Insert(m_arrPosInfo.strComment, "", num2);
+				m_arrPosInfo.nOut[nNewIdx] = 0;
+				Common.Insert(m_arrPosInfo.strComment, "", nNewIdx);
 				// The new row is built as one tab-separated line: step number, then velocity,
 				// acceleration and position for each shown axis, then output, interpolation and
 				// comment. This matches the column order used in UpdatePositionData.
-				string text = (m_nStartIdx + flgdData.Row).ToString();
+				string strRowLine = (m_nStartIdx + flgdData.Row).ToString();
 				for (int i = 0; i < Common.g_SystemInfo.nAxisNum; i++)
 				{
-					text = text + "\t" + Common.D_INIT_VEL;
-					text = text + "\t" + Common.D_INIT_ACC;
-					text = text + "\t" + Common.D_INIT_POS;
+					strRowLine = strRowLine + "\t" + Common.D_INIT_VEL;
+					strRowLine = strRowLine + "\t" + Common.D_INIT_ACC;
+					strRowLine = strRowLine + "\t" + Common.D_INIT_POS;
 				}
-				text = text + "\t" + Common.D_INIT_OUT;
-				text = text + "\t" + Common.D_INIT_ITPL;
-				text = text + "\t" + Common.D_INIT_COMMENT;
-				flgdData.AddItem(text);
-				flgdData_Next.AddItem(text);
+				strRowLine = strRowLine + "\t" + Common.D_INIT_OUT;
+				strRowLine = strRowLine + "\t" + Common.D_INIT_ITPL;
+				strRowLine = strRowLine + "\t" + Common.D_INIT_COMMENT;
+				flgdData.AddItem(strRowLine);
+				flgdData_Next.AddItem(strRowLine);
 				m_nPositionNum++;
-				UpdatePositionData(num - D_POS_DATA_ROW);
+				UpdatePositionData(nNewRow - D_POS_DATA_ROW);
 				DataEdit = true;
 			}
 			PosDataSwap = false;
@@ -457,61 +457,61 @@ namespace XA_PB4
 		/// </summary>
 		public void InsertRow()
 		{
-			int num = flgdData.Row;
+			int nTopRow = flgdData.Row;
 			int row = flgdData.RowSel;
 			if (bClickFlex)
 			{
-				num = flgdData_Next.Row;
+				nTopRow = flgdData_Next.Row;
 				row = flgdData_Next.RowSel;
 			}
 			PosDataSwap = true;
-			// Row and RowSel are swapped when needed so that num is always the top of the
+			// Row and RowSel are swapped when needed so that nTopRow is always the top of the
 			// selection, whichever way it was dragged.
-			if (row < num)
+			if (row < nTopRow)
 			{
-				int num3 = num;
-				num = row;
-				row = num3;
+				int nTmpRow = nTopRow;
+				nTopRow = row;
+				row = nTmpRow;
 			}
 			// For example, selecting rows 4 to 6 inserts 3 steps.
-			int num4 = row - num + 1;
-			if (D_POS_DATA_ROW < num || m_nStartIdx + num < Common.D_POS_MAX + D_POS_DATA_ROW)
+			int nInsertNum = row - nTopRow + 1;
+			if (D_POS_DATA_ROW < nTopRow || m_nStartIdx + nTopRow < Common.D_POS_MAX + D_POS_DATA_ROW)
 			{
-				for (int i = 0; i < num4; i++)
+				for (int i = 0; i < nInsertNum; i++)
 				{
 					for (int j = 0; j < Common.g_SystemInfo.nAxisNum; j++)
 					{
-						Common.PositionData[] array = (Common.PositionData[])m_arrPosInfo.arrPosData[j];
-						Common.Insert(array, new Common.PositionData(), m_nStartIdx + num - D_POS_DATA_ROW);
+						Common.PositionData[] arrPosData = (Common.PositionData[])m_arrPosInfo.arrPosData[j];
+						Common.Insert(arrPosData, new Common.PositionData(), m_nStartIdx + nTopRow - D_POS_DATA_ROW);
 					}
 					// nH and nOut are fixed-length arrays. They are shifted down by hand, which
 					// drops the last element, and the freed slot is then set to 0.
-					if (m_nStartIdx + num - D_POS_DATA_ROW < m_arrPosInfo.nH.Length - 1)
+					if (m_nStartIdx + nTopRow - D_POS_DATA_ROW < m_arrPosInfo.nH.Length - 1)
 					{
-						for (int num5 = m_arrPosInfo.nH.Length - 1; m_nStartIdx + num - D_POS_DATA_ROW < num5; num5--)
+						for (int nHIdx = m_arrPosInfo.nH.Length - 1; m_nStartIdx + nTopRow - D_POS_DATA_ROW < nHIdx; nHIdx--)
 						{
-							m_arrPosInfo.nH[num5] = m_arrPosInfo.nH[num5 - 1];
+							m_arrPosInfo.nH[nHIdx] = m_arrPosInfo.nH[nHIdx - 1];
 						}
 					}
-					m_arrPosInfo.nH[m_nStartIdx + num - D_POS_DATA_ROW] = 0;
-					if (m_nStartIdx + num - D_POS_DATA_ROW < m_arrPosInfo.nOut.Length - 1)
+					m_arrPosInfo.nH[m_nStartIdx + nTopRow - D_POS_DATA_ROW] = 0;
+					if (m_nStartIdx + nTopRow - D_POS_DATA_ROW < m_arrPosInfo.nOut.Length - 1)
 					{
-						for (int num6 = m_arrPosInfo.nOut.Length - 1; m_nStartIdx + num - D_POS_DATA_ROW < num6; num6--)
+						for (int nOutIdx = m_arrPosInfo.nOut.Length - 1; m_nStartIdx + nTopRow - D_POS_DATA_ROW < nOutIdx; nOutIdx--)
 						{
-							m_arrPosInfo.nOut[num6] = m_arrPosInfo.nOut[num6 - 1];
+							m_arrPosInfo.nOut[nOutIdx] = m_arrPosInfo.nOut[nOutIdx - 1];
 						}
 					}
-					m_arrPosInfo.nOut[m_nStartIdx + num - D_POS_DATA_ROW] = 0;
-					Common.Insert(m_arrPosInfo.strComment, "", m_nStartIdx + num - D_POS_DATA_ROW);
+					m_arrPosInfo.nOut[m_nStartIdx + nTopRow - D_POS_DATA_ROW] = 0;
+					Common.Insert(m_arrPosInfo.strComment, "", m_nStartIdx + nTopRow - D_POS_DATA_ROW);
 				}
-				m_nPositionNum += num4;
+				m_nPositionNum += nInsertNum;
 				// The count is capped so that m_nStartIdx + m_nPositionNum never exceeds
 				// D_POS_MAX.
 				if (Common.D_POS_MAX < m_nStartIdx + m_nPositionNum)
 				{
 					m_nPositionNum = Common.D_POS_MAX - m_nStartIdx;
 				}
-				UpdatePositionData(num - D_POS_DATA_ROW);
+				UpdatePositionData(nTopRow - D_POS_DATA_ROW);
 				DataEdit = true;
 			}
 			else
