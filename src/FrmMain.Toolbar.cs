@@ -12,40 +12,40 @@ namespace XA_PB4
     {
         private void mnuSettingDeviceOnline_Click(System.Object sender, System.EventArgs e)
         {
-            int num = 0;
+            int nAxisNum = 0;
             // This only runs when the controller is running and its enabled axis count can be
             // read. Either way, the position-window comparison at the end still runs.
-            if (this.CTKidoutyu() && this.GetEnableAxisNum(out num))
+            if (this.CTKidoutyu() && this.GetEnableAxisNum(out nAxisNum))
             {
                 Common.Parameter param = new Common.Parameter();
                 Common.Parameter p_paramNew = new Common.Parameter();
                 FrmParameter frmParameter = new FrmParameter(this);
-                if (this.ReadParamater(num, param))
+                if (this.ReadParamater(nAxisNum, param))
                 {
-                    ArrayList arrayList = new ArrayList();
+                    ArrayList arrAxisData = new ArrayList();
                     for (int i = 0; i < Common.D_MAX_AXIS_NUM; i++)
                     {
-                        arrayList.Add(new Common.DeviceData(i));
+                        arrAxisData.Add(new Common.DeviceData(i));
                     }
-                    if (frmParameter.SetParamToDeviceData(param, arrayList, out num))
+                    if (frmParameter.SetParamToDeviceData(param, arrAxisData, out nAxisNum))
                     {
                         FrmDeviceSelect frmDeviceSelect = new FrmDeviceSelect();
                         frmDeviceSelect.DispBtnBack = false;
-                        frmDeviceSelect.ArrInitAxis = arrayList;
-                        frmDeviceSelect.InitAxisNum = num;
+                        frmDeviceSelect.ArrInitAxis = arrAxisData;
+                        frmDeviceSelect.InitAxisNum = nAxisNum;
                         if (frmDeviceSelect.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                         {
-                            ArrayList arrayList2 = new ArrayList();
-                            ArrayList arrayList3 = new ArrayList();
-                            frmDeviceSelect.GetDeviceData(arrayList2);
-                            if (frmParameter.GetDefaultParam(arrayList3))
+                            ArrayList arrDevice = new ArrayList();
+                            ArrayList arrDefaultParam = new ArrayList();
+                            frmDeviceSelect.GetDeviceData(arrDevice);
+                            if (frmParameter.GetDefaultParam(arrDefaultParam))
                             {
-                                if (arrayList3.Count > 0)
+                                if (arrDefaultParam.Count > 0)
                                 {
                                     // Global settings are taken from the first default parameter
                                     // set. nAxis starts at 0 and is then counted up once per
                                     // matched device.
-                                    Common.Parameter parameter = (Common.Parameter)arrayList3[0];
+                                    Common.Parameter parameter = (Common.Parameter)arrDefaultParam[0];
                                     p_paramNew.nAutoPrg = parameter.nAutoPrg;
                                     p_paramNew.nAxis = 0L;
                                     p_paramNew.nEMGLogic = parameter.nEMGLogic;
@@ -57,17 +57,17 @@ namespace XA_PB4
                                     p_paramNew.nNoMoveErr = parameter.nNoMoveErr;
                                     p_paramNew.nHomeUnCompErr = parameter.nHomeUnCompErr;
                                 }
-                                for (int j = 0; j < arrayList2.Count; j++)
+                                for (int j = 0; j < arrDevice.Count; j++)
                                 {
-                                    bool flag = false;
-                                    Common.DeviceData deviceData = (Common.DeviceData)arrayList2[j];
-                                    for (int k = 0; k < arrayList3.Count; k++)
+                                    bool bMatch = false;
+                                    Common.DeviceData deviceData = (Common.DeviceData)arrDevice[j];
+                                    for (int k = 0; k < arrDefaultParam.Count; k++)
                                     {
-                                        Common.Parameter parameter2 = (Common.Parameter)arrayList3[k];
-                                        if (parameter2.arrDetail.Count > 0)
+                                        Common.Parameter defaultParam = (Common.Parameter)arrDefaultParam[k];
+                                        if (defaultParam.arrDetail.Count > 0)
                                         {
                                             Common.DetailParam detailParam = new Common.DetailParam();
-                                            detailParam.Copy((Common.DetailParam)parameter2.arrDetail[0]);
+                                            detailParam.Copy((Common.DetailParam)defaultParam.arrDetail[0]);
                                             // A device matches a default set by size, speed and
                                             // stroke together. The first match wins, and its
                                             // detail is copied so the defaults are not changed by
@@ -84,7 +84,7 @@ namespace XA_PB4
                                                 }
                                                 p_paramNew.arrDetail.Add(detailParam);
                                                 p_paramNew.nAxis += 1L;
-                                                flag = true;
+                                                bMatch = true;
                                                 break;
                                             }
                                         }
@@ -92,7 +92,7 @@ namespace XA_PB4
                                     // A device with no matching default is reported and skipped,
                                     // so it adds no detail. Later devices then shift down an axis
                                     // position in the written parameters.
-                                    if (!flag)
+                                    if (!bMatch)
                                     {
                                         System.Windows.Forms.MessageBox.Show(j + 1 + Common.GetResourceStr(593) + " : " + Common.GetResourceStr(3209), Application.ProductName);
                                     }
@@ -107,7 +107,7 @@ namespace XA_PB4
                                     // The enabled axis count is written only when it changes.
                                     // p_bIOChange then triggers a message after the parameters are
                                     // written.
-                                    if (num != p_paramNew.arrDetail.Count)
+                                    if (nAxisNum != p_paramNew.arrDetail.Count)
                                     {
                                         if (!this.WriteEnableAxisNum(p_paramNew.arrDetail.Count))
                                         {
@@ -115,14 +115,14 @@ namespace XA_PB4
                                         }
                                         p_bIOChange = true;
                                     }
-                                    bool flag2 = false;
-                                    if (this.IsAxisMove(p_paramNew.arrDetail.Count, out flag2))
+                                    bool bMove = false;
+                                    if (this.IsAxisMove(p_paramNew.arrDetail.Count, out bMove))
                                     {
                                         // Parameters are written only when no axis is moving. The
                                         // controller is switched to check IO mode for the write
                                         // and then back to normal, and an error at any step stops
                                         // the sequence.
-                                        if (!flag2)
+                                        if (!bMove)
                                         {
                                             if (!this.ChangeMode(Common.JogMode.Disable, Common.IoMode.Check, p_paramNew.arrDetail.Count))
                                             {
@@ -155,25 +155,25 @@ namespace XA_PB4
             }
             // The position window is compared with the controller even after an early exit inside
             // the block above has been skipped by it; the returns skip this comparison too.
-            bool flag3 = false;
-            FrmPosition positionFrm = this.GetPositionFrm(out flag3);
-            if (flag3)
+            bool bExist = false;
+            FrmPosition positionFrm = this.GetPositionFrm(out bExist);
+            if (bExist)
             {
-                bool flag4 = true;
-                int num2 = 1;
-                ArrayList arrayList4 = new ArrayList();
-                if (this.ComparePcWithCtrl(out flag4, arrayList4, out num2) && !flag4)
+                bool bSame = true;
+                int nCtrlAxisNum = 1;
+                ArrayList arrCtrlDevice = new ArrayList();
+                if (this.ComparePcWithCtrl(out bSame, arrCtrlDevice, out nCtrlAxisNum) && !bSame)
                 {
                     FrmOnlineSelDevice frmOnlineSelDevice = new FrmOnlineSelDevice();
                     if (frmOnlineSelDevice.ShowDialog() == System.Windows.Forms.DialogResult.OK && frmOnlineSelDevice.rdoReadControl.Checked)
                     {
-                        Common.g_AxisDataList = (ArrayList)arrayList4.Clone();
-                        Common.g_SystemInfo.nAxisNum = num2;
-                        int num3 = 220;
+                        Common.g_AxisDataList = (ArrayList)arrCtrlDevice.Clone();
+                        Common.g_SystemInfo.nAxisNum = nCtrlAxisNum;
+                        int nAxisNameResId = 220;
                         for (int l = 0; l < Common.g_SystemInfo.nAxisNum; l++)
                         {
-                            Common.g_AxisNameList[l] = Common.GetResourceStr(num3) + ":" + ((Common.DeviceData)Common.g_AxisDataList[l]).strDeviceName;
-                            num3++;
+                            Common.g_AxisNameList[l] = Common.GetResourceStr(nAxisNameResId) + ":" + ((Common.DeviceData)Common.g_AxisDataList[l]).strDeviceName;
+                            nAxisNameResId++;
                         }
                         positionFrm.UpdateDevice();
                         positionFrm.UpdatePosData();
@@ -188,8 +188,8 @@ namespace XA_PB4
             frmDeviceFileSel.CancelMode = true;
             if (frmDeviceFileSel.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
-                bool flag = false;
-                FrmPosition positionFrm = this.GetPositionFrm(out flag);
+                bool bExist = false;
+                FrmPosition positionFrm = this.GetPositionFrm(out bExist);
                 if (frmDeviceFileSel.DefaultFile)
                 {
                     FrmDeviceSelect frmDeviceSelect = new FrmDeviceSelect();
@@ -199,51 +199,51 @@ namespace XA_PB4
                     DialogResult dialogResult = frmDeviceSelect.ShowDialog();
                     if (dialogResult == System.Windows.Forms.DialogResult.OK)
                     {
-                        ArrayList arrayList = new ArrayList();
-                        ArrayList arrayList2 = new ArrayList();
-                        frmDeviceSelect.GetDeviceData(arrayList);
+                        ArrayList arrDevice = new ArrayList();
+                        ArrayList arrDefaultParam = new ArrayList();
+                        frmDeviceSelect.GetDeviceData(arrDevice);
                         // When the device count differs from the current axis count and the user
                         // answers No, the list is trimmed from the end or padded with empty
                         // devices. With 4 axes and 2 selected, two empty devices are added.
-                        if (arrayList.Count != Common.g_SystemInfo.nAxisNum)
+                        if (arrDevice.Count != Common.g_SystemInfo.nAxisNum)
                         {
                             string str = Common.GetResourceStr(1151) + "\r\n" + Common.GetResourceStr(1152);
                             if (System.Windows.Forms.MessageBox.Show(str, Application.ProductName, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) == DialogResult.No)
                             {
-                                int count = arrayList.Count;
-                                if (Common.g_SystemInfo.nAxisNum < arrayList.Count)
+                                int count = arrDevice.Count;
+                                if (Common.g_SystemInfo.nAxisNum < arrDevice.Count)
                                 {
                                     for (int i = 0; i < count - Common.g_SystemInfo.nAxisNum; i++)
                                     {
-                                        arrayList.RemoveAt(arrayList.Count - 1);
+                                        arrDevice.RemoveAt(arrDevice.Count - 1);
                                     }
                                 }
                                 else
                                 {
                                     for (int j = 0; j < Common.g_SystemInfo.nAxisNum - count; j++)
                                     {
-                                        arrayList.Add(new Common.DeviceData());
+                                        arrDevice.Add(new Common.DeviceData());
                                     }
                                 }
                             }
                         }
                         FrmParameter frmParameter = new FrmParameter(this);
-                        if (frmParameter.GetDefaultParam(arrayList2))
+                        if (frmParameter.GetDefaultParam(arrDefaultParam))
                         {
-                            bool[] array = new bool[arrayList.Count];
-                            int num = 0;
+                            bool[] bCheckArray = new bool[arrDevice.Count];
+                            int nValidAxis = 0;
                             // The loop always runs over 4 slots. Slots past the selected devices
                             // are reset to a fresh DeviceData, and g_AxisDataList must therefore
                             // hold at least 4 entries.
                             for (int k = 0; k < 4; k++)
                             {
-                                if (k < arrayList.Count)
+                                if (k < arrDevice.Count)
                                 {
-                                    array[k] = false;
-                                    Common.DeviceData deviceData = (Common.DeviceData)arrayList[k];
-                                    for (int l = 0; l < arrayList2.Count; l++)
+                                    bCheckArray[k] = false;
+                                    Common.DeviceData deviceData = (Common.DeviceData)arrDevice[k];
+                                    for (int l = 0; l < arrDefaultParam.Count; l++)
                                     {
-                                        Common.Parameter parameter = (Common.Parameter)arrayList2[l];
+                                        Common.Parameter parameter = (Common.Parameter)arrDefaultParam[l];
                                         if (parameter.arrDetail.Count > 0)
                                         {
                                             Common.DetailParam detailParam = new Common.DetailParam();
@@ -255,20 +255,20 @@ namespace XA_PB4
                                                 // followed by "E" or "_" for PG and an optional "W".
                                                 // strAxisActuator must be at least 7 characters
                                                 // long.
-                                                string str2 = "XA-" + detailParam.strAxisActuator.Substring(0, 4) + "-" + detailParam.strAxisActuator.Substring(4, 3);
+                                                string strDeviceName = "XA-" + detailParam.strAxisActuator.Substring(0, 4) + "-" + detailParam.strAxisActuator.Substring(4, 3);
                                                 if (deviceData.nWithPG == 1)
                                                 {
-                                                    str2 += "E";
+                                                    strDeviceName += "E";
                                                 }
                                                 else
                                                 {
-                                                    str2 += "_";
+                                                    strDeviceName += "_";
                                                 }
                                                 if (deviceData.nWideSlider == 1)
                                                 {
-                                                    str2 += "W";
+                                                    strDeviceName += "W";
                                                 }
-                                                deviceData.strDeviceName = str2;
+                                                deviceData.strDeviceName = strDeviceName;
                                                 deviceData.nDevLead = (int)detailParam.nAxisLead;
                                                 deviceData.nDevPPR = (int)detailParam.nAxisPulse;
                                                 deviceData.nDevMaxPulse = detailParam.nAxisStroke;
@@ -281,8 +281,8 @@ namespace XA_PB4
                                                 this.SetMaxHCt(deviceData);
                                                 this.SetMaxOUTCt(deviceData);
                                                 Common.g_AxisDataList[k] = deviceData;
-                                                num++;
-                                                array[k] = true;
+                                                nValidAxis++;
+                                                bCheckArray[k] = true;
                                                 break;
                                             }
                                         }
@@ -293,23 +293,23 @@ namespace XA_PB4
                                     Common.g_AxisDataList[k] = new Common.DeviceData(k);
                                 }
                             }
-                            bool flag2 = true;
-                            string text = "";
-                            for (int m = 0; m < array.Length; m++)
+                            bool bAllMatch = true;
+                            string strUnmatchAxis = "";
+                            for (int m = 0; m < bCheckArray.Length; m++)
                             {
-                                if (!array[m])
+                                if (!bCheckArray[m])
                                 {
-                                    text = text + (m + 1).ToString() + Common.GetResourceStr(593) + ",";
-                                    flag2 = false;
+                                    strUnmatchAxis = strUnmatchAxis + (m + 1).ToString() + Common.GetResourceStr(593) + ",";
+                                    bAllMatch = false;
                                 }
                             }
                             // The axis count and windows are updated only when every selected
                             // device matched. Otherwise the unmatched axis numbers are listed
                             // comma-separated, with the trailing comma removed.
-                            if (flag2)
+                            if (bAllMatch)
                             {
-                                Common.g_SystemInfo.nAxisNum = num;
-                                if (flag)
+                                Common.g_SystemInfo.nAxisNum = nValidAxis;
+                                if (bExist)
                                 {
                                     positionFrm.UpdateDevice();
                                     positionFrm.UpdatePosData();
@@ -324,20 +324,20 @@ namespace XA_PB4
                                 positionFrm.UpdateAxisName();
                                 return;
                             }
-                            System.Windows.Forms.MessageBox.Show(text.Substring(0, text.Length - 1) + " : " + Common.GetResourceStr(3209), Application.ProductName);
+                            System.Windows.Forms.MessageBox.Show(strUnmatchAxis.Substring(0, strUnmatchAxis.Length - 1) + " : " + Common.GetResourceStr(3209), Application.ProductName);
                             return;
                         }
                     }
                 }
                 else
                 {
-                    FrmParameter frmParameter2 = new FrmParameter(this);
-                    Common.Parameter parameter2 = new Common.Parameter();
+                    FrmParameter frmParameter = new FrmParameter(this);
+                    Common.Parameter paramFile = new Common.Parameter();
                     // The file path writes the axis count straight into g_SystemInfo.nAxisNum
                     // through the out argument.
-                    if (frmParameter2.ReadParamFile(parameter2) && frmParameter2.SetParamToDeviceData(parameter2, Common.g_AxisDataList, out Common.g_SystemInfo.nAxisNum))
+                    if (frmParameter.ReadParamFile(paramFile) && frmParameter.SetParamToDeviceData(paramFile, Common.g_AxisDataList, out Common.g_SystemInfo.nAxisNum))
                     {
-                        if (flag)
+                        if (bExist)
                         {
                             positionFrm.UpdateDevice();
                             positionFrm.UpdatePosData();
@@ -366,19 +366,19 @@ namespace XA_PB4
 
         private void mnuHelpContents_Click(System.Object sender, System.EventArgs e)
         {
-            string text = Application.StartupPath + "\\";
+            string strHelpFile = Application.StartupPath + "\\";
             // The non-English help file is used unless the language base equals D_LANGUAGE_OFFSET.
             if (Common.LangResBase != Common.D_LANGUAGE_OFFSET)
             {
-                text += Common.D_HELP_FILE;
+                strHelpFile += Common.D_HELP_FILE;
             }
             else
             {
-                text += Common.D_HELP_FILE_E;
+                strHelpFile += Common.D_HELP_FILE_E;
             }
-            if (File.Exists(text))
+            if (File.Exists(strHelpFile))
             {
-                Help.ShowHelp(this, text);
+                Help.ShowHelp(this, strHelpFile);
                 return;
             }
             Common.DispMessage(414);
@@ -468,10 +468,10 @@ namespace XA_PB4
 
         private void tb15_Teaching_Click(System.Object sender, System.EventArgs e)
         {
-            bool flag = false;
-            FrmPosition positionFrm = this.GetPositionFrm(out flag);
+            bool bExist = false;
+            FrmPosition positionFrm = this.GetPositionFrm(out bExist);
             // Teaching opens a new position window, so it does nothing while one is already open.
-            if (flag)
+            if (bExist)
             {
                 return;
             }
@@ -481,16 +481,16 @@ namespace XA_PB4
             this.PosReadEnable(false);
             try
             {
-                int num = 0;
-                ArrayList arrayList = new ArrayList();
+                int nAxisNum = 0;
+                ArrayList arrDevice = new ArrayList();
                 if (this.CTKidoutyu())
                 {
-                    if (this.GetEnableAxisNum(out num))
+                    if (this.GetEnableAxisNum(out nAxisNum))
                     {
-                        Common.g_SystemInfo.nAxisNum = num;
-                        if (this.GetDeviceInfo(arrayList, num))
+                        Common.g_SystemInfo.nAxisNum = nAxisNum;
+                        if (this.GetDeviceInfo(arrDevice, nAxisNum))
                         {
-                            Common.g_AxisDataList = (ArrayList)arrayList.Clone();
+                            Common.g_AxisDataList = (ArrayList)arrDevice.Clone();
                         }
                         else
                         {
@@ -547,14 +547,14 @@ namespace XA_PB4
 
         private void btnOnline_Click(System.Object sender, System.EventArgs e)
         {
-            bool flag = false;
-            bool flag2 = false;
+            bool bLoopEnd = false;
+            bool bCancel = false;
             // The button colour doubles as the connection state. Control means offline, so a click
             // connects; Pink means online, so a click closes the port.
             if (this.btnOnline.BackColor == System.Drawing.SystemColors.Control)
             {
                 // This loop keeps showing the port dialog until PortOpen succeeds or the user
-                // cancels. flag2 marks a cancel, so no "cannot connect" message is shown for it.
+                // cancels. bCancel marks a cancel, so no "cannot connect" message is shown for it.
                 do
                 {
                     if (!Common.g_Comm.PortOpen())
@@ -566,63 +566,63 @@ namespace XA_PB4
                             {
                                 // A port name such as "COM3" becomes port number 3. If the text
                                 // does not parse, nPort is set to 0.
-                                string text = frmSelectPort.comboPortNo.Items[frmSelectPort.comboPortNo.SelectedIndex].ToString();
-                                text = text.Replace("COM", "");
-                                int.TryParse(text, out Common.g_SystemInfo.nPort);
+                                string strPort = frmSelectPort.comboPortNo.Items[frmSelectPort.comboPortNo.SelectedIndex].ToString();
+                                strPort = strPort.Replace("COM", "");
+                                int.TryParse(strPort, out Common.g_SystemInfo.nPort);
                                 Common.g_Comm.PortNo = Common.g_SystemInfo.nPort;
                             }
                         }
                         else
                         {
-                            flag2 = true;
-                            flag = true;
+                            bCancel = true;
+                            bLoopEnd = true;
                         }
                     }
                     else
                     {
-                        flag = true;
+                        bLoopEnd = true;
                     }
                 }
-                while (!flag);
+                while (!bLoopEnd);
                 if (Common.g_Comm.IsOpen)
                 {
-                    string text2 = "";
-                    bool flag3 = false;
-                    if (this.GetVersionInfo(out text2) && this.GetStartingState(out flag3))
+                    string strVersion = "";
+                    bool bIsReady = false;
+                    if (this.GetVersionInfo(out strVersion) && this.GetStartingState(out bIsReady))
                     {
                         this.DispProgress(true, ProgressBarStyle.Marquee);
                         // A controller that is not yet ready gets a waiting message. WaitStarting
                         // then polls for up to 15000 ms before the online colour is set.
-                        if (!flag3)
+                        if (!bIsReady)
                         {
                             this.lblProgress.Text = Common.GetResourceStr(3210);
                         }
                         if (this.WaitStarting(15000))
                         {
-                            bool flag4 = false;
+                            bool bExist = false;
                             this.lblProgress.Text = Common.GetResourceStr(368);
-                            FrmPosition positionFrm = this.GetPositionFrm(out flag4);
-                            if (flag4)
+                            FrmPosition positionFrm = this.GetPositionFrm(out bExist);
+                            if (bExist)
                             {
-                                bool flag5 = true;
-                                int num = 1;
-                                ArrayList arrayList = new ArrayList();
+                                bool bSame = true;
+                                int nCtrlAxisNum = 1;
+                                ArrayList arrCtrlDevice = new ArrayList();
                                 // When the open position window's devices differ from the
                                 // controller's, the user may replace them with the controller's
                                 // list. Axis names use consecutive resource ids from 220, one per
                                 // axis.
-                                if (this.ComparePcWithCtrl(out flag5, arrayList, out num) && !flag5)
+                                if (this.ComparePcWithCtrl(out bSame, arrCtrlDevice, out nCtrlAxisNum) && !bSame)
                                 {
                                     FrmOnlineSelDevice frmOnlineSelDevice = new FrmOnlineSelDevice();
                                     if (frmOnlineSelDevice.ShowDialog() == System.Windows.Forms.DialogResult.OK && frmOnlineSelDevice.rdoReadControl.Checked)
                                     {
-                                        Common.g_AxisDataList = (ArrayList)arrayList.Clone();
-                                        Common.g_SystemInfo.nAxisNum = num;
-                                        int num2 = 220;
+                                        Common.g_AxisDataList = (ArrayList)arrCtrlDevice.Clone();
+                                        Common.g_SystemInfo.nAxisNum = nCtrlAxisNum;
+                                        int nAxisNameResId = 220;
                                         for (int i = 0; i < Common.g_SystemInfo.nAxisNum; i++)
                                         {
-                                            Common.g_AxisNameList[i] = Common.GetResourceStr(num2) + ":" + ((Common.DeviceData)Common.g_AxisDataList[i]).strDeviceName;
-                                            num2++;
+                                            Common.g_AxisNameList[i] = Common.GetResourceStr(nAxisNameResId) + ":" + ((Common.DeviceData)Common.g_AxisDataList[i]).strDeviceName;
+                                            nAxisNameResId++;
                                         }
                                         positionFrm.UpdateDevice();
                                         positionFrm.UpdatePosData();
@@ -636,7 +636,7 @@ namespace XA_PB4
                         }
                     }
                 }
-                else if (!flag2)
+                else if (!bCancel)
                 {
                     Common.DispMessage(109);
                 }
@@ -719,7 +719,7 @@ namespace XA_PB4
             CommProc commProc = null;
             bool result = false;
             bool lockTaken = false;
-            bool result2;
+            bool resultWhenClosed;
             try
             {
                 // Every exchange with the controller locks on Common.g_Comm, so timer-driven and
@@ -727,16 +727,16 @@ namespace XA_PB4
                 Monitor.Enter(commProc = Common.g_Comm, ref lockTaken);
                 if (!Common.g_Comm.IsOpen && !Common.g_Comm.PortOpen())
                 {
-                    result2 = result;
+                    resultWhenClosed = result;
                 }
                 else
                 {
-                    string text = "";
+                    string strRecvData = "";
                     // A 50 ms timeout keeps this probe short. The shared timeout is restored to
                     // D_COMM_TIME_OUT_SHORT before returning, so later calls that rely on it are
                     // not left with 50.
                     Common.g_Comm.Timeout = 50;
-                    if (Common.g_Comm.StartSend("0RV\r\n", 11, out text))
+                    if (Common.g_Comm.StartSend("0RV\r\n", 11, out strRecvData))
                     {
                         result = true;
                     }
@@ -757,7 +757,7 @@ namespace XA_PB4
                     Monitor.Exit(commProc);
                 }
             }
-            return result2;
+            return resultWhenClosed;
         }
 
         public bool GetVersionInfo(out string p_strVersion)
@@ -773,21 +773,21 @@ namespace XA_PB4
                 {
                     return result;
                 }
-                string text = "";
+                string strRecvData = "";
                 Common.g_Comm.Timeout = Common.D_COMM_TIME_OUT_SHORT;
-                if (!Common.g_Comm.StartSend("0RV\r\n", 11, out text))
+                if (!Common.g_Comm.StartSend("0RV\r\n", 11, out strRecvData))
                 {
                     // ErrNo -3 is handled as a controller error reply and -4 as an unknown reply;
                     // in both cases the port stays open. Any other failure is treated as a
                     // transport fault and closes the port.
                     if (Common.g_Comm.ErrNo == Common.D_COMMERR_COMERRCD)
                     {
-                        this.DispErrContents(text);
+                        this.DispErrContents(strRecvData);
                         this.lblStatus.Text = Common.GetResourceStr(415);
                     }
                     else if (Common.g_Comm.ErrNo == Common.D_COMMERR_UNKNOWNCD)
                     {
-                        this.DispUnknownErrContents(text);
+                        this.DispUnknownErrContents(strRecvData);
                     }
                     else
                     {
@@ -797,27 +797,27 @@ namespace XA_PB4
                 }
                 else
                 {
-                    string text2 = "";
-                    string text3 = "";
+                    string strVersion = "";
+                    string strModel = "";
                     // The version reply is read at fixed offsets: one digit at index 3, two digits
                     // at index 4, and a three-character model code at index 6. A reply "...1" "23"
                     // "B2M" gives the version "1.23" with model "B2M".
-                    text3 = text.Substring(6, 3);
-                    text2 = text2 + text.Substring(3, 1) + ".";
-                    text2 += text.Substring(4, 2);
-                    p_strVersion = text2;
+                    strModel = strRecvData.Substring(6, 3);
+                    strVersion = strVersion + strRecvData.Substring(3, 1) + ".";
+                    strVersion += strRecvData.Substring(4, 2);
+                    p_strVersion = strVersion;
                     // Only controller models B1M to B4M are accepted. Any other model shows the
                     // mismatch message, and the caller's connect sequence stops there.
-                    if (text3.CompareTo("B1M") == 0 || text3.CompareTo("B2M") == 0 || text3.CompareTo("B3M") == 0 || text3.CompareTo("B4M") == 0)
+                    if (strModel.CompareTo("B1M") == 0 || strModel.CompareTo("B2M") == 0 || strModel.CompareTo("B3M") == 0 || strModel.CompareTo("B4M") == 0)
                     {
                         result = true;
                     }
                     else
                     {
-                        string text4 = "";
-                        text4 = text4 + Common.GetResourceStr(124) + "\r\n";
-                        text4 += Common.GetResourceStr(125);
-                        System.Windows.Forms.MessageBox.Show(text4, Application.ProductName);
+                        string strMsg = "";
+                        strMsg = strMsg + Common.GetResourceStr(124) + "\r\n";
+                        strMsg += Common.GetResourceStr(125);
+                        System.Windows.Forms.MessageBox.Show(strMsg, Application.ProductName);
                         result = false;
                     }
                 }
@@ -851,18 +851,18 @@ namespace XA_PB4
                 {
                     return result;
                 }
-                string text = "";
+                string strRecvData = "";
                 Common.g_Comm.Timeout = Common.D_COMM_TIME_OUT_SHORT;
-                if (!Common.g_Comm.StartSend("0RV\r\n", 11, out text))
+                if (!Common.g_Comm.StartSend("0RV\r\n", 11, out strRecvData))
                 {
                     if (Common.g_Comm.ErrNo == Common.D_COMMERR_COMERRCD)
                     {
-                        this.DispErrContents(text);
+                        this.DispErrContents(strRecvData);
                         this.lblStatus.Text = Common.GetResourceStr(415);
                     }
                     else if (Common.g_Comm.ErrNo == Common.D_COMMERR_UNKNOWNCD)
                     {
-                        this.DispUnknownErrContents(text);
+                        this.DispUnknownErrContents(strRecvData);
                     }
                     else
                     {
@@ -872,24 +872,24 @@ namespace XA_PB4
                 }
                 else
                 {
-                    string text2 = "";
-                    string text3 = "";
-                    text3 = text.Substring(6, 3);
-                    text2 = text2 + text.Substring(3, 1) + ".";
-                    text2 += text.Substring(4, 2);
+                    string strVersion = "";
+                    string strModel = "";
+                    strModel = strRecvData.Substring(6, 3);
+                    strVersion = strVersion + strRecvData.Substring(3, 1) + ".";
+                    strVersion += strRecvData.Substring(4, 2);
                     // This differs from GetVersionInfo only in appending the model code to the
                     // version. "1.23" with "B2M" gives "1.23B2M".
-                    p_strVersionAxisNo = text2 + text3;
-                    if (text3.CompareTo("B1M") == 0 || text3.CompareTo("B2M") == 0 || text3.CompareTo("B3M") == 0 || text3.CompareTo("B4M") == 0)
+                    p_strVersionAxisNo = strVersion + strModel;
+                    if (strModel.CompareTo("B1M") == 0 || strModel.CompareTo("B2M") == 0 || strModel.CompareTo("B3M") == 0 || strModel.CompareTo("B4M") == 0)
                     {
                         result = true;
                     }
                     else
                     {
-                        string text4 = "";
-                        text4 = text4 + Common.GetResourceStr(124) + "\r\n";
-                        text4 += Common.GetResourceStr(125);
-                        System.Windows.Forms.MessageBox.Show(text4, Application.ProductName);
+                        string strMsg = "";
+                        strMsg = strMsg + Common.GetResourceStr(124) + "\r\n";
+                        strMsg += Common.GetResourceStr(125);
+                        System.Windows.Forms.MessageBox.Show(strMsg, Application.ProductName);
                         result = false;
                     }
                 }
@@ -924,21 +924,21 @@ namespace XA_PB4
                 int i = 0;
                 while (i < p_nAxisNum)
                 {
-                    string text = "";
+                    string strRecvData = "";
                     // Axes are queried one at a time as "0RV1", "0RV2" and so on. The first
                     // failure or unexpected model ends the loop, so p_arrAxisVersion may hold
                     // fewer entries than p_nAxisNum.
-                    if (!Common.g_Comm.StartSend("0RV" + (i + 1).ToString() + "\r\n", 12, out text))
+                    if (!Common.g_Comm.StartSend("0RV" + (i + 1).ToString() + "\r\n", 12, out strRecvData))
                     {
                         if (Common.g_Comm.ErrNo == Common.D_COMMERR_COMERRCD)
                         {
-                            this.DispErrContents(text);
+                            this.DispErrContents(strRecvData);
                             this.lblStatus.Text = Common.GetResourceStr(415);
                             break;
                         }
                         if (Common.g_Comm.ErrNo == Common.D_COMMERR_UNKNOWNCD)
                         {
-                            this.DispUnknownErrContents(text);
+                            this.DispUnknownErrContents(strRecvData);
                             break;
                         }
                         this.DispCommErrMsg();
@@ -947,30 +947,30 @@ namespace XA_PB4
                     }
                     else
                     {
-                        string text2 = "";
-                        string text3 = "";
+                        string strVersion = "";
+                        string strModel = "";
                         // Per-axis replies carry one extra character, the axis digit, ahead of the
                         // fields, so every offset is one more than in the controller version
                         // reply. The expected length passed to StartSend is 12 rather than 11 for
                         // the same reason.
-                        text3 = text.Substring(7, 3);
-                        text2 = text2 + text.Substring(4, 1) + ".";
-                        text2 += text.Substring(5, 2);
+                        strModel = strRecvData.Substring(7, 3);
+                        strVersion = strVersion + strRecvData.Substring(4, 1) + ".";
+                        strVersion += strRecvData.Substring(5, 2);
                         // Only the "B4R" model code is accepted for an axis. Any other code shows
                         // the version mismatch message and returns false, even when earlier axes
                         // already matched.
-                        if (text3.CompareTo("B4R") == 0)
+                        if (strModel.CompareTo("B4R") == 0)
                         {
                             result = true;
-                            p_arrAxisVersion.Add(text2);
+                            p_arrAxisVersion.Add(strVersion);
                             i++;
                         }
                         else
                         {
-                            string text4 = "";
-                            text4 = text4 + Common.GetResourceStr(124) + "\r\n";
-                            text4 += Common.GetResourceStr(125);
-                            System.Windows.Forms.MessageBox.Show(text4, Application.ProductName);
+                            string strMsg = "";
+                            strMsg = strMsg + Common.GetResourceStr(124) + "\r\n";
+                            strMsg += Common.GetResourceStr(125);
+                            System.Windows.Forms.MessageBox.Show(strMsg, Application.ProductName);
                             result = false;
                             break;
                         }
@@ -1006,18 +1006,18 @@ namespace XA_PB4
                 {
                     return result;
                 }
-                string text = "";
+                string strRecvData = "";
                 Common.g_Comm.Timeout = Common.D_COMM_TIME_OUT_SHORT;
-                if (!Common.g_Comm.StartSend("0RV\r\n", 11, out text))
+                if (!Common.g_Comm.StartSend("0RV\r\n", 11, out strRecvData))
                 {
                     if (Common.g_Comm.ErrNo == Common.D_COMMERR_COMERRCD)
                     {
-                        this.DispErrContents(text);
+                        this.DispErrContents(strRecvData);
                         this.lblStatus.Text = Common.GetResourceStr(415);
                     }
                     else if (Common.g_Comm.ErrNo == Common.D_COMMERR_UNKNOWNCD)
                     {
-                        this.DispUnknownErrContents(text);
+                        this.DispUnknownErrContents(strRecvData);
                     }
                     else
                     {
@@ -1030,7 +1030,7 @@ namespace XA_PB4
                     // The axis count is read as one hexadecimal character at index 7 of the
                     // version reply. If parsing fails, TryParse sets p_nAxisNum to 0, not the
                     // default of 1, yet the method still returns true.
-                    int.TryParse(text.Substring(7, 1), System.Globalization.NumberStyles.HexNumber, null, out p_nAxisNum);
+                    int.TryParse(strRecvData.Substring(7, 1), System.Globalization.NumberStyles.HexNumber, null, out p_nAxisNum);
                     result = true;
                 }
             }
@@ -1060,18 +1060,18 @@ namespace XA_PB4
                 {
                     return result;
                 }
-                string text = "";
+                string strRecvData = "";
                 Common.g_Comm.Timeout = Common.D_COMM_TIME_OUT_SHORT;
-                if (!Common.g_Comm.StartSend("0AR\r\n", 5, out text))
+                if (!Common.g_Comm.StartSend("0AR\r\n", 5, out strRecvData))
                 {
                     if (Common.g_Comm.ErrNo == Common.D_COMMERR_COMERRCD)
                     {
-                        this.DispErrContents(text);
+                        this.DispErrContents(strRecvData);
                         this.lblStatus.Text = Common.GetResourceStr(415);
                     }
                     else if (Common.g_Comm.ErrNo == Common.D_COMMERR_UNKNOWNCD)
                     {
-                        this.DispUnknownErrContents(text);
+                        this.DispUnknownErrContents(strRecvData);
                     }
                     else
                     {
@@ -1143,17 +1143,17 @@ namespace XA_PB4
                 {
                     return result;
                 }
-                string text = "";
+                string strRecvData = "";
                 Common.g_Comm.Timeout = Common.D_COMM_TIME_OUT_SHORT;
-                if (!Common.g_Comm.StartSend("0RW\r\n", 6, out text))
+                if (!Common.g_Comm.StartSend("0RW\r\n", 6, out strRecvData))
                 {
                     if (Common.g_Comm.ErrNo == Common.D_COMMERR_COMERRCD)
                     {
-                        this.DispErrContents(text);
+                        this.DispErrContents(strRecvData);
                     }
                     else if (Common.g_Comm.ErrNo == Common.D_COMMERR_UNKNOWNCD)
                     {
-                        this.DispUnknownErrContents(text);
+                        this.DispUnknownErrContents(strRecvData);
                     }
                     else
                     {
@@ -1165,7 +1165,7 @@ namespace XA_PB4
                 {
                     // Character 3 of the "0RW" reply equal to "1" means the controller has
                     // finished starting.
-                    p_bIsReady = (text.Substring(3, 1) == "1");
+                    p_bIsReady = (strRecvData.Substring(3, 1) == "1");
                     result = true;
                 }
             }
@@ -1198,22 +1198,22 @@ namespace XA_PB4
                 {
                     return result;
                 }
-                string text = "";
+                string strRecvData = "";
                 Common.g_Comm.Timeout = Common.D_COMM_TIME_OUT;
                 // The pause runs while the port lock is held, so other comm calls wait for it as
                 // well as for the exchange itself.
                 Thread.Sleep(Common.D_COMM_DELAY);
-                if (!Common.g_Comm.StartSend("0RA\r\n", 6, out text))
+                if (!Common.g_Comm.StartSend("0RA\r\n", 6, out strRecvData))
                 {
-                    Console.WriteLine(text.ToString());
+                    Console.WriteLine(strRecvData.ToString());
                     if (Common.g_Comm.ErrNo == Common.D_COMMERR_COMERRCD)
                     {
-                        this.DispErrContents(text);
+                        this.DispErrContents(strRecvData);
                         this.lblStatus.Text = Common.GetResourceStr(415);
                     }
                     else if (Common.g_Comm.ErrNo == Common.D_COMMERR_UNKNOWNCD)
                     {
-                        this.DispUnknownErrContents(text);
+                        this.DispUnknownErrContents(strRecvData);
                     }
                     else
                     {
@@ -1223,11 +1223,11 @@ namespace XA_PB4
                 }
                 else
                 {
-                    string text2 = text.Substring(3, 1);
+                    string strMoveState = strRecvData.Substring(3, 1);
                     // The reply digit at index 3 is compared with the axis count as a decimal
                     // string, and "F" is also taken as not moving. With 3 axes, a reply digit of
                     // "3" or "F" gives p_bMove false, and any other character leaves it true.
-                    if (text2 == p_nAxisNum.ToString() || text2 == "F")
+                    if (strMoveState == p_nAxisNum.ToString() || strMoveState == "F")
                     {
                         p_bMove = false;
                     }
