@@ -232,8 +232,8 @@ namespace XA_PB4
 			}
 			else
 			{
-				string text = Common.GetResourceStr(433) + "\r\n" + Common.GetResourceStr(434);
-				MessageBox.Show(text, Application.ProductName);
+				string message = Common.GetResourceStr(433) + "\r\n" + Common.GetResourceStr(434);
+				MessageBox.Show(message, Application.ProductName);
 			}
 			return result;
 		}
@@ -293,12 +293,12 @@ namespace XA_PB4
 							// count 4.
 							int startIndex = (int)frmSelectPosNo.numStart.Value - 1;
 							int posCount = (int)(frmSelectPosNo.numEnd.Value - frmSelectPosNo.numStart.Value + 1m);
-							ArrayList arrayList = new ArrayList();
-							if (!CheckPos(startIndex, posCount, Common.g_PosInfo, Common.g_SystemInfo.nAxisNum, arrayList))
+							ArrayList checkResults = new ArrayList();
+							if (!CheckPos(startIndex, posCount, Common.g_PosInfo, Common.g_SystemInfo.nAxisNum, checkResults))
 							{
 								FrmCollationRst frmCollationRst = new FrmCollationRst();
 								frmCollationRst.EnableAxisNum = Common.g_SystemInfo.nAxisNum;
-								frmCollationRst.ArrRslt = arrayList;
+								frmCollationRst.ArrRslt = checkResults;
 								frmCollationRst.CollationFlg = false;
 								frmCollationRst.ShowDialog();
 							}
@@ -338,8 +338,8 @@ namespace XA_PB4
 					}
 					else
 					{
-						string text = Common.GetResourceStr(433) + "\r\n" + Common.GetResourceStr(434);
-						MessageBox.Show(text, Application.ProductName);
+						string message = Common.GetResourceStr(433) + "\r\n" + Common.GetResourceStr(434);
+						MessageBox.Show(message, Application.ProductName);
 					}
 				}
 				catch (Exception ex)
@@ -788,7 +788,7 @@ namespace XA_PB4
 			}
 			using (StreamReader streamReader = new StreamReader(p_strFileName, System.Text.Encoding.GetEncoding("shift_jis")))
 			{
-				string text;
+				string line;
 				try
 				{
 					if (streamReader.Peek() < 0)
@@ -798,16 +798,16 @@ namespace XA_PB4
 					}
 					else
 					{
-						text = streamReader.ReadLine().Replace("\"", "");
+						line = streamReader.ReadLine().Replace("\"", "");
 						int commandCount;
-						int.TryParse(text, out commandCount);
+						int.TryParse(line, out commandCount);
 						int lineNo = 1;
 						// Peek() > 0 also stops the loop if the next character is NUL.
 						while (lineNo <= commandCount && streamReader.Peek() > 0)
 						{
 							Common.ProgramFormat programFormat = new Common.ProgramFormat();
-							text = streamReader.ReadLine().Replace("\"", "");
-							string[] dataList = text.Split(',');
+							line = streamReader.ReadLine().Replace("\"", "");
+							string[] dataList = line.Split(',');
 							int itemIdx = 0;
 							int upperBound;
 							while (true)
