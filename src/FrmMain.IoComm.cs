@@ -951,7 +951,7 @@ namespace XA_PB4
                 strRcv = "";
                 // Only the selected axis gets the direction code and the other three get "0". An
                 // index outside 0..3 sends all zeros, which commands no axis to move.
-                for (i = 0; i < 4; i++)
+                for (i = 0; i < Common.D_MAX_AXIS_NUM; i++)
                 {
                     if (i == p_nAxisIdx)
                     {
@@ -1020,7 +1020,7 @@ namespace XA_PB4
                 strRcv += p_Vel.ToString("X3");             //이동 속도
                 strRcv += p_Acc.ToString("X2");             //이동가속도
 
-                for (i = 0; i < 4; i++)
+                for (i = 0; i < Common.D_MAX_AXIS_NUM; i++)
                 {
                     if (i == p_nAxisIdx)                    //이동시키고자 하는 모터 번호
                     {
@@ -1091,7 +1091,7 @@ namespace XA_PB4
                 strRcv += (20).ToString("X3");   // 이동 속도
                 strRcv += (3).ToString("X2");    // 이동 가속도
 
-                for (i = 0; i < 4; i++)
+                for (i = 0; i < Common.D_MAX_AXIS_NUM; i++)
                 {
                     if (i == p_nAxisIdx)
                     {

@@ -171,7 +171,7 @@ namespace XA_PB4
 		Common.g_SystemInfo.WriteIni();
 
 		//パラメータ情報を保存
-		for( int i = 0; i < 4; i++ )
+		for( int i = 0; i < Common.D_MAX_AXIS_NUM; i++ )
 		{
 			Common.DeviceData DevInfo = (Common.DeviceData)Common.g_AxisDataList[i];
 			DevInfo.WriteIni();
@@ -648,7 +648,7 @@ namespace XA_PB4
 								if ( !Common.D_AXISNAME_CHANGE )
 								{
 									Common.g_AxisNameList.Clear();
-									for ( int i = 0; i < 4; i++ )
+									for ( int i = 0; i < Common.D_MAX_AXIS_NUM; i++ )
 									{
 										Common.g_AxisNameList.Add(
 											Common.GetResourceStr( 220 + i ) + ":"
@@ -823,7 +823,7 @@ namespace XA_PB4
 							// overwritten.
 							if ( CheckPos( nPosStart, nPosNum, Common.g_PosInfo, Common.g_SystemInfo.nAxisNum, arrRslt ) )
 							{
-								for ( int i = 0; i < 4; i++ )
+								for ( int i = 0; i < Common.D_MAX_AXIS_NUM; i++ )
 								{
 									Common.PositionData[] newData = new Common.PositionData[Common.D_POS_MAX];
 
@@ -1007,7 +1007,7 @@ namespace XA_PB4
 
 									int nSaveCols	= 0;				// 位置データ保存列
 
-									for ( int i = 0; i < 4; i++ )
+									for ( int i = 0; i < Common.D_MAX_AXIS_NUM; i++ )
 									{
 										Common.PositionData[] newData = new Common.PositionData[Common.D_POS_MAX];
 

@@ -80,7 +80,7 @@ namespace XA_PB4
                     int.TryParse(strEnableLsData, System.Globalization.NumberStyles.HexNumber, null, out nEnableLsData);
                     // The enabled-axis count is the number of set bits among the low four bits of
                     // the byte at offset 6. For example, 0x0B (1011) gives 3.
-                    for (int i = 0; i < 4; i++)
+                    for (int i = 0; i < Common.D_MAX_AXIS_NUM; i++)
                     {
                         if ((nEnableLsData & (1 << i)) > 0)
                         {
@@ -243,7 +243,7 @@ namespace XA_PB4
                 // The list always holds four entries, one per axis, so the per-axis loops below
                 // can index it directly even when fewer axes are enabled.
                 p_arrDevice.Clear();
-                for (int i = 0; i < 4; i++)
+                for (int i = 0; i < Common.D_MAX_AXIS_NUM; i++)
                 {
                     p_arrDevice.Add(new Common.DeviceData(i));
                 }
@@ -611,7 +611,7 @@ namespace XA_PB4
                 // Four fresh detail entries are created first, so axes whose blocks are skipped
                 // keep default values.
                 p_Param.arrDetail.Clear();
-                for (int nAxis = 0; nAxis < 4; nAxis++)
+                for (int nAxis = 0; nAxis < Common.D_MAX_AXIS_NUM; nAxis++)
                 {
                     Common.DetailParam cDetail = new Common.DetailParam();
                     p_Param.arrDetail.Add(cDetail);
@@ -780,7 +780,7 @@ namespace XA_PB4
                             // Block 1 holds one byte per axis from offset 4 for the home sequence
                             // and one byte per axis from offset 12 for the slider code. Only the
                             // code 0x07 is mapped to the wide-slider value 1.
-                            for (int nAxis = 0; nAxis < 4; nAxis++)
+                            for (int nAxis = 0; nAxis < Common.D_MAX_AXIS_NUM; nAxis++)
                             {
                                 Common.DetailParam cDetail = (Common.DetailParam)p_Param.arrDetail[nAxis];
 
@@ -1042,7 +1042,7 @@ namespace XA_PB4
                             #region システム関連パラメータの設定
                             strSendData += nCnt.ToString();
 
-                            for (int nAxis = 0; nAxis < 4; nAxis++)
+                            for (int nAxis = 0; nAxis < Common.D_MAX_AXIS_NUM; nAxis++)
                             {
                                 // Axes beyond the enabled count are written with home sequence 01.
                                 if (nAxis < p_nEnableAxisNum)
@@ -1060,7 +1060,7 @@ namespace XA_PB4
                             // Enabled axes send 07 for a wide slider or the catalog nElectric
                             // otherwise. Disabled axes send the matching system parameter by
                             // position.
-                            for (int nAxis = 0; nAxis < 4; nAxis++)
+                            for (int nAxis = 0; nAxis < Common.D_MAX_AXIS_NUM; nAxis++)
                             {
                                 if (nAxis < p_nEnableAxisNum)
                                 {

@@ -96,7 +96,7 @@ namespace XA_PB4
                                 // Each axis takes 11 characters of the reply: 3 hex for velocity,
                                 // 2 for acceleration, 1 for direction and 5 for pulses. Example:
                                 // axis 2 velocity starts at 7 + 2*11 = 29.
-                                for (int j = 0; j < 4; j++)
+                                for (int j = 0; j < Common.D_MAX_AXIS_NUM; j++)
                                 {
                                     Common.PositionData[] arrPosData = (Common.PositionData[])p_PosInfo.arrPosData[j];
                                     Common.DeviceData axData = (Common.DeviceData)p_arrAxisData[j];
@@ -174,7 +174,7 @@ namespace XA_PB4
                                 {
                                     p_PosInfo.strComment[i] = "";
 
-                                    for (int j = 0; j < 4; j++)
+                                    for (int j = 0; j < Common.D_MAX_AXIS_NUM; j++)
                                     {
                                         Common.PositionData[] arrPosData = (Common.PositionData[])p_PosInfo.arrPosData[j];
                                         Common.DeviceData axData = (Common.DeviceData)p_arrAxisData[j];
@@ -279,7 +279,7 @@ namespace XA_PB4
                         // One-based position number in four hex digits, as in the read commands.
                         string command = (i + 1).ToString("X4");
 
-                        for (int j = 0; j < 4; j++)
+                        for (int j = 0; j < Common.D_MAX_AXIS_NUM; j++)
                         {
                             Common.PositionData[] arrPosData = (Common.PositionData[])p_PosInfo.arrPosData[j];
                             // The hex formats set a minimum width only. Each value must fit its
@@ -358,7 +358,7 @@ namespace XA_PB4
                         for (int j = 0; j < 10; j++)
                         {
                             command_10bytex = "";
-                            for (int k = 0; k < 4; k++)
+                            for (int k = 0; k < Common.D_MAX_AXIS_NUM; k++)
                             {
                                 Common.PositionData[] arrPosData = (Common.PositionData[])p_PosInfo.arrPosData[k];
                                 command_10bytex = command_10bytex +
@@ -565,7 +565,7 @@ namespace XA_PB4
 
                 string command = ((int)p_IoMode).ToString();
 
-                for (int i = 0; i < 4; i++)
+                for (int i = 0; i < Common.D_MAX_AXIS_NUM; i++)
                 {
                     if (i < p_nAxisNum)
                     {
@@ -649,7 +649,7 @@ namespace XA_PB4
 
                 string command = "";
 
-                for (int i = 0; i < 4; i++)
+                for (int i = 0; i < Common.D_MAX_AXIS_NUM; i++)
                 {
                     // Clearing p_bFlg sends "0000" for every axis regardless of the mask.
                     if (p_bFlg && (p_nAxis & (1 << i)) > 0)

@@ -883,7 +883,7 @@ namespace XA_PB4
                                             // At most four axes are filled. Slots beyond the
                                             // selected count are reset to new DeviceData(i), so
                                             // g_AxisDataList must already have four entries.
-                                            for (int i = 0; i < 4; i++)
+                                            for (int i = 0; i < Common.D_MAX_AXIS_NUM; i++)
                                             {
                                                 if (i < arrDeviceData.Count)
                                                 {

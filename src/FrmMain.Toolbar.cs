@@ -235,7 +235,7 @@ namespace XA_PB4
                             // The loop always runs over 4 slots. Slots past the selected devices
                             // are reset to a fresh DeviceData, and g_AxisDataList must therefore
                             // hold at least 4 entries.
-                            for (int k = 0; k < 4; k++)
+                            for (int k = 0; k < Common.D_MAX_AXIS_NUM; k++)
                             {
                                 if (k < arrDevice.Count)
                                 {

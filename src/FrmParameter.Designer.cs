@@ -1026,7 +1026,7 @@ namespace XA_PB4
 			label65.Enabled			= bEnable;
 			label43.Enabled			= bEnable;
 			// 軸方向のパラメータ（現在有効になっている軸だけが対象）
-			for(int i = 0; i < 4; i ++) {
+			for(int i = 0; i < Common.D_MAX_AXIS_NUM; i ++) {
 				Control[] cLocateWIDCtrl0	= Controls.Find("txtInpWID" + Convert.ToString(i + 1), true);
 				Control[] cLTimerCtrl0		= Controls.Find("txtPgTimer" + Convert.ToString(i + 1), true);
 				Control[] cTimerCtrl0		= Controls.Find("txtLsTimer" + Convert.ToString(i + 1), true);

@@ -20,7 +20,7 @@ namespace XA_PB4
                 Common.DeviceSize size = new Common.DeviceSize();
                 Common.DeviceSpeed speed = new Common.DeviceSpeed();
                 Common.DeviceDetail detail = new Common.DeviceDetail();
-                for (int i = 0; i < 4; i++)
+                for (int i = 0; i < Common.D_MAX_AXIS_NUM; i++)
                 {
                     // Controls are found by name with suffix 1 to 4, searching nested containers.
                     // Element [0] is used directly, so each control must exist.

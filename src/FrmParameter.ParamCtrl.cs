@@ -20,7 +20,7 @@ namespace XA_PB4
 
             // The loop always covers four slots, whatever p_nAxisNum is. A value of 0 disables all
             // of them, and a value of 4 or more enables all of them.
-            for(int nn = 0; nn < 4; nn++)
+            for(int nn = 0; nn < Common.D_MAX_AXIS_NUM; nn++)
             {
                 Control[]   ctrlOffset  = this.Controls.Find("txtOffset"    + (nn + 1).ToString(), true);
                 Control[]   ctrlPush    = this.Controls.Find("txtPush"      + (nn + 1).ToString(), true);

@@ -592,7 +592,7 @@ namespace XA_PB4
 				// Each row always holds four columns regardless of nAxis. Columns beyond nAxis are
 				// filled from a default DetailParam, so its default size, speed and stroke indexes
 				// must be valid in g_arrDeviceList.
-				for (int intCnt = 0; intCnt < 4; intCnt++) {//'** ファイルの定義上は、常にＭＡＸ４軸まで保存。
+				for (int intCnt = 0; intCnt < Common.D_MAX_AXIS_NUM; intCnt++) {//'** ファイルの定義上は、常にＭＡＸ４軸まで保存。
 					Common.DetailParam DetailParam1;
 					if (intCnt < p_Param.nAxis && intCnt < p_Param.arrDetail.Count) {
 						DetailParam1 = (Common.DetailParam)p_Param.arrDetail[intCnt];

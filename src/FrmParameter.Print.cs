@@ -31,7 +31,7 @@ namespace XA_PB4
             p_Graphics.DrawString(strTemp, font_M, Brushes.Black, p_rtPrint.Left, l_y);
             // All four axis headers are printed whatever nAxis is, so the column layout stays the
             // same on every report.
-            for (i = 0; i < 4; i++)
+            for (i = 0; i < Common.D_MAX_AXIS_NUM; i++)
             {
                 strTemp = "< AXIS " + (i + 1).ToString() + " >";
                 p_Graphics.DrawString(strTemp, font_M, Brushes.Black, l_x + l_YOfs * i, l_y);
@@ -43,7 +43,7 @@ namespace XA_PB4
             //1.OFFSET
             strTemp = "1.OFFSET:";
             p_Graphics.DrawString(strTemp, font_M, Brushes.Black, p_rtPrint.Left, l_y);
-            for (j = 0; j < 4; j++)
+            for (j = 0; j < Common.D_MAX_AXIS_NUM; j++)
             {
                 // Columns past the configured axis count show "---" instead of reading arrDetail.
                 // This way arrDetail only needs entries for the first nAxis axes, and an nAxis
@@ -66,7 +66,7 @@ namespace XA_PB4
             //2.PUSH :
             strTemp = "2.PUSH:";
             p_Graphics.DrawString(strTemp, font_M, Brushes.Black, p_rtPrint.Left, l_y);
-            for (j = 0; j < 4; j++)
+            for (j = 0; j < Common.D_MAX_AXIS_NUM; j++)
             {
                 if (j < p_Parameter.nAxis)
                 {
@@ -84,7 +84,7 @@ namespace XA_PB4
             //3.VEL:
             strTemp = "3.VEL:";
             p_Graphics.DrawString(strTemp, font_M, Brushes.Black, p_rtPrint.Left, l_y);
-            for (j = 0; j < 4; j++)
+            for (j = 0; j < Common.D_MAX_AXIS_NUM; j++)
             {
                 if (j < p_Parameter.nAxis)
                 {
@@ -102,7 +102,7 @@ namespace XA_PB4
             //4.OFSVEL:
             strTemp = "4.OFSVEL:";
             p_Graphics.DrawString(strTemp, font_M, Brushes.Black, p_rtPrint.Left, l_y);
-            for (j = 0; j < 4; j++)
+            for (j = 0; j < Common.D_MAX_AXIS_NUM; j++)
             {
                 if (j < p_Parameter.nAxis)
                 {
@@ -120,7 +120,7 @@ namespace XA_PB4
             //5.PUSHVEL:
             strTemp = "5.PUSHVEL:";
             p_Graphics.DrawString(strTemp, font_M, Brushes.Black, p_rtPrint.Left, l_y);
-            for (j = 0; j < 4; j++)
+            for (j = 0; j < Common.D_MAX_AXIS_NUM; j++)
             {
                 if (j < p_Parameter.nAxis)
                 {
@@ -138,7 +138,7 @@ namespace XA_PB4
             //6.SEQ:
             strTemp = "6.SEQ:";
             p_Graphics.DrawString(strTemp, font_M, Brushes.Black, p_rtPrint.Left, l_y);
-            for (j = 0; j < 4; j++)
+            for (j = 0; j < Common.D_MAX_AXIS_NUM; j++)
             {
                 if (j < p_Parameter.nAxis)
                 {
@@ -165,7 +165,7 @@ namespace XA_PB4
             //1.STROKE:
             strTemp = "1.STROKE:";
             p_Graphics.DrawString(strTemp, font_M, Brushes.Black, p_rtPrint.Left, l_y);
-            for (j = 0; j < 4; j++)
+            for (j = 0; j < Common.D_MAX_AXIS_NUM; j++)
             {
                 if (j < p_Parameter.nAxis)
                 {
@@ -189,7 +189,7 @@ namespace XA_PB4
             //2.LEAD:
             strTemp = "2.LEAD:";
             p_Graphics.DrawString(strTemp, font_M, Brushes.Black, p_rtPrint.Left, l_y);
-            for (j = 0; j < 4; j++)
+            for (j = 0; j < Common.D_MAX_AXIS_NUM; j++)
             {
                 if (j < p_Parameter.nAxis)
                 {
@@ -207,7 +207,7 @@ namespace XA_PB4
             //3.PULSE:
             strTemp = "3.PULSE:";
             p_Graphics.DrawString(strTemp, font_M, Brushes.Black, p_rtPrint.Left, l_y);
-            for (j = 0; j < 4; j++)
+            for (j = 0; j < Common.D_MAX_AXIS_NUM; j++)
             {
                 if (j < p_Parameter.nAxis)
                 {
@@ -225,7 +225,7 @@ namespace XA_PB4
             //4.JOG VEL:
             strTemp = "4.JOG VEL:";
             p_Graphics.DrawString(strTemp, font_M, Brushes.Black, p_rtPrint.Left, l_y);
-            for (j = 0; j < 4; j++)
+            for (j = 0; j < Common.D_MAX_AXIS_NUM; j++)
             {
                 if (j < p_Parameter.nAxis)
                 {
@@ -243,7 +243,7 @@ namespace XA_PB4
             //5.AUTO DRIVE:
             strTemp = "5.AUTO DRIVE:";
             p_Graphics.DrawString(strTemp, font_M, Brushes.Black, p_rtPrint.Left, l_y);
-            for (j = 0; j < 4; j++)
+            for (j = 0; j < Common.D_MAX_AXIS_NUM; j++)
             {
                 if (j < p_Parameter.nAxis)
                 {
@@ -267,7 +267,7 @@ namespace XA_PB4
             //6.ACTUATOR:
             strTemp = "6.ACTUATOR:";
             p_Graphics.DrawString(strTemp, font_M, Brushes.Black, p_rtPrint.Left, l_y);
-            for (j = 0; j < 4; j++)
+            for (j = 0; j < Common.D_MAX_AXIS_NUM; j++)
             {
                 if (j < p_Parameter.nAxis)
                 {
@@ -299,7 +299,7 @@ namespace XA_PB4
             //1.FUNCTION:
             strTemp = "1.FUNCTION:";
             p_Graphics.DrawString(strTemp, font_M, Brushes.Black, p_rtPrint.Left, l_y);
-            for (j = 0; j < 4; j++)
+            for (j = 0; j < Common.D_MAX_AXIS_NUM; j++)
             {
                 if (j < p_Parameter.nAxis)
                 {
@@ -321,7 +321,7 @@ namespace XA_PB4
             //2.ALM:
             strTemp = "2.ALM:";
             p_Graphics.DrawString(strTemp, font_M, Brushes.Black, p_rtPrint.Left, l_y);
-            for (j = 0; j < 4; j++)
+            for (j = 0; j < Common.D_MAX_AXIS_NUM; j++)
             {
                 if (j < p_Parameter.nAxis)
                 {
@@ -354,7 +354,7 @@ namespace XA_PB4
             //2.IN-P WID:
             strTemp = "2.IN-P WID:";
             p_Graphics.DrawString(strTemp, font_M, Brushes.Black, p_rtPrint.Left, l_y);
-            for (j = 0; j < 4; j++)
+            for (j = 0; j < Common.D_MAX_AXIS_NUM; j++)
             {
                 if (j < p_Parameter.nAxis)
                 {
@@ -372,7 +372,7 @@ namespace XA_PB4
             //3.PG TIMER:
             strTemp = "3.PG TIMER:";
             p_Graphics.DrawString(strTemp, font_M, Brushes.Black, p_rtPrint.Left, l_y);
-            for (j = 0; j < 4; j++)
+            for (j = 0; j < Common.D_MAX_AXIS_NUM; j++)
             {
                 if (j < p_Parameter.nAxis)
                 {
@@ -390,7 +390,7 @@ namespace XA_PB4
             //4.LS TIMER:
             strTemp = "4.LS TIMER:";
             p_Graphics.DrawString(strTemp, font_M, Brushes.Black, p_rtPrint.Left, l_y);
-            for (j = 0; j < 4; j++)
+            for (j = 0; j < Common.D_MAX_AXIS_NUM; j++)
             {
                 if (j < p_Parameter.nAxis)
                 {

@@ -641,7 +641,7 @@ namespace XA_PB4
             int nAxisData = 0;
 
             //非表示やチェックされていない軸情報を０にする。
-            for (int nAxisIdx = 0; nAxisIdx < 4; nAxisIdx++)
+            for (int nAxisIdx = 0; nAxisIdx < Common.D_MAX_AXIS_NUM; nAxisIdx++)
             {
                 Control[] ctlFind = this.Controls.Find("chkServoOn" + (nAxisIdx + 1).ToString(), true);
                 if (((CheckBox)(ctlFind[0])).Visible)

@@ -194,7 +194,7 @@ namespace XA_PB4
             }
             // Only the four servo-on boxes for axes flagged nWithPG == 1 are touched. They are
             // forced on and shown only while direct teaching is active.
-            for (int i = 0; i < 4; i++)
+            for (int i = 0; i < Common.D_MAX_AXIS_NUM; i++)
             {
                 Control[] ctrlArray = this.Controls.Find("chkServoOn" + (i + 1).ToString(), true);
                 Common.DeviceData axisData = (Common.DeviceData)Common.g_AxisDataList[i];

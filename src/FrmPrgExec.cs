@@ -928,7 +928,7 @@ namespace XA_PB4
 			if(!m_pParent.GetEnableAxisNum(out m_nAxisNum)) {
 				return;
 			}
-			for( i = 0; i < 4; i++ ) {
+			for( i = 0; i < Common.D_MAX_AXIS_NUM; i++ ) {
 				// Controls.Find is given names that exist only for axes 1–4. Using ctl[0] relies
 				// on each of these labels being present.
 				ctl = Controls.Find("lblCurrentPos" + (i + 1), true );
@@ -1560,7 +1560,7 @@ namespace XA_PB4
 			}
 			flgdInput2.SetData(4, 1, sDisp);
 
-			for( int i = 0; i < 4; i++ ) {
+			for( int i = 0; i < Common.D_MAX_AXIS_NUM; i++ ) {
 				// Row i reads the input at index HOME_LS1 minus i, so the four home-switch inputs
 				// are taken at descending indexes starting from HOME_LS1.
 				if( m_bInputData[(int)Common.InputCh.LS1 - i] ) {
@@ -1799,7 +1799,7 @@ namespace XA_PB4
 
 			// ------------------------------------------------------------
 			// 現在位置の表示
-			for( int i = 0; i < 4; i++ ) {
+			for( int i = 0; i < Common.D_MAX_AXIS_NUM; i++ ) {
 				Control[]	ctl;
 				long		lPos;
 				double		dPos;
