@@ -1092,15 +1092,9 @@ namespace XA_PB4
 									}
 									//─┘
 
+									// The count handed to CollationPos is the rows read, wherever
+									// the file starts: rows 1..10 and rows 5..14 both give 10.
 									nPosNum = nRows;
-
-									// nPosNum becomes the row count: rows read minus one here.
-									// With rows numbered 1..10 or 5..14 in the file, nRows is 10,
-									// giving 9, then 10 after the adjustment below.
-									nPosNum = nRows-1;
-									// This adds the one back, so the count handed to CollationPos
-									// equals the rows read wherever the file starts.
-									nPosNum++;
 
 
 									//整合性点検処理へ
