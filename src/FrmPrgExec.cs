@@ -2167,15 +2167,15 @@ namespace XA_PB4
 					// The flag is cleared so that the next Leave without Enter restores rather
 					// than applies.
 					m_btnLeave = false;
+					// m_bUpdate is set only here, on the Enter path. The monitor thread then
+					// writes m_bWriteOutData on its next pass.
+					m_bUpdate = true;		    // 画面更新実行
 			}
 			else
 			{
 				lblBCDOUT1.Text = m_sWordSave;
 			}
 
-			// m_bUpdate is set on both paths. The monitor thread then writes m_bWriteOutData on
-			// its next pass.
-			m_bUpdate = true;		    // 画面更新実行
 			m_sWordSave = "";			// m_sWordSave(保存した値)リセット
 			// Both stop events must be reset before the new threads start. Otherwise the loops
 			// would see the event still set and exit at once.
@@ -2257,13 +2257,13 @@ namespace XA_PB4
 					}
 					flgdOutput1.SetData(7, 1, sDisp);
 					m_btnLeave = false;
+					m_bUpdate = true;
 			}
 			else
 			{
 				lblBCDOUT2.Text = m_sWordSave;
 			}
 
-			m_bUpdate = true;
 			m_sWordSave = "";
 			m_evMonitorStop.Reset();
 			m_evDispStop.Reset();
@@ -2348,14 +2348,14 @@ namespace XA_PB4
 					}
 					flgdOutput1.SetData(11, 1, sDisp);
 					m_btnLeave = false;
+					// データ更新
+					m_bUpdate = true;
 			}
 			else
 			{
 				lblBCDOUT3.Text = m_sWordSave;
 			}
 
-			// データ更新
-			m_bUpdate = true;
 			m_sWordSave = "";
 			m_evMonitorStop.Reset();
 			m_evDispStop.Reset();
@@ -2437,14 +2437,14 @@ namespace XA_PB4
 					}
 					flgdOutput1.SetData(15, 1, sDisp);
 					m_btnLeave = false;
+					// データ更新
+					m_bUpdate = true;
 			}
 			else
 			{
 				lblBCDOUT4.Text = m_sWordSave;
 			}
 
-			// データ更新
-			m_bUpdate = true;
 			m_sWordSave = "";
 			m_evMonitorStop.Reset();
 			m_evDispStop.Reset();
