@@ -2052,7 +2052,7 @@ namespace XA_PB4
 		private void lblBCDOUT1_Enter(object sender, EventArgs e)
 		{
 			// The display is stopped first so that its 10 ms refresh cannot overwrite the digit
-			// being typed. The monitor thread is only signalled, not waited for.
+			// being typed. The monitor thread is only signalled here; Leave waits for it.
 			StopDisp();
 			m_evMonitorStop.Set();
 			// The shown digit is saved so that Leave can restore it when input is rejected or not
@@ -2177,10 +2177,15 @@ namespace XA_PB4
 			}
 
 			m_sWordSave = "";			// m_sWordSave(保存した値)リセット
-			// Both stop events must be reset before the new threads start. Otherwise the loops
-			// would see the event still set and exit at once.
+			// The old monitor thread is waited for first, so that only one thread talks to the
+			// controller. The stop and completion events must be reset before the new threads
+			// start. Otherwise the loops would see a stop event still set and exit at once, and
+			// the next StopMonitor or StopDisp would not wait for them.
+			StopMonitor();
 			m_evMonitorStop.Reset();
+			m_evMonitorComp.Reset();
 			m_evDispStop.Reset();
+			m_evDispComp.Reset();
 			// 画面更新
 			m_MonitorThread = new Thread(new ThreadStart(MonitorProc));
 			m_MonitorThread.Start();
@@ -2265,8 +2270,11 @@ namespace XA_PB4
 			}
 
 			m_sWordSave = "";
+			StopMonitor();
 			m_evMonitorStop.Reset();
+			m_evMonitorComp.Reset();
 			m_evDispStop.Reset();
+			m_evDispComp.Reset();
 			// 画面更新
 			m_MonitorThread = new Thread(new ThreadStart(MonitorProc));
 			m_MonitorThread.Start();
@@ -2357,8 +2365,11 @@ namespace XA_PB4
 			}
 
 			m_sWordSave = "";
+			StopMonitor();
 			m_evMonitorStop.Reset();
+			m_evMonitorComp.Reset();
 			m_evDispStop.Reset();
+			m_evDispComp.Reset();
 			// 画面更新
 			m_MonitorThread = new Thread(new ThreadStart(MonitorProc));
 			m_MonitorThread.Start();
@@ -2446,8 +2457,11 @@ namespace XA_PB4
 			}
 
 			m_sWordSave = "";
+			StopMonitor();
 			m_evMonitorStop.Reset();
+			m_evMonitorComp.Reset();
 			m_evDispStop.Reset();
+			m_evDispComp.Reset();
 			// 画面更新
 			m_MonitorThread = new Thread(new ThreadStart(MonitorProc));
 			m_MonitorThread.Start();

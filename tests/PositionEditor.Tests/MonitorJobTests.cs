@@ -187,6 +187,21 @@ namespace XA_PB4.Tests
             try
             {
                 RichTextBox box = App.Get<RichTextBox>(m_frm, "lblBCDOUT1");
+                // Leaving by Tab at once restores the digit and writes nothing: RDY stays on. Leave
+                // has waited for the monitor thread that Enter stopped.
+                Thread first = App.Get<Thread>(m_frm, "m_MonitorThread");
+                string shown = app.Run(() => box.Text);
+                app.Run(() =>
+                {
+                    box.Focus();
+                    box.Text = "7";
+                    m_frm.SelectNextControl(box, true, true, true, true);
+                });
+                Assert.True(first.Join(1000), "two monitor threads run");
+                Assert.Equal(shown, app.Run(() => box.Text));
+                Thread.Sleep(500);
+                Assert.True(ReadOutputs()[(int)Common.OutputCh.RDY]);
+
                 // Entering the box stops the monitor thread; it ends before the digit is typed, as
                 // it does while a person types (Leave starts a new one).
                 app.Run(() => box.Focus());
@@ -207,6 +222,12 @@ namespace XA_PB4.Tests
                 Assert.Equal(new[] { true, false, true, false, true },
                     new[] { bits[(int)Common.OutputCh.OUT1], bits[(int)Common.OutputCh.OUT2], bits[(int)Common.OutputCh.OUT3], bits[(int)Common.OutputCh.OUT4], bits[(int)Common.OutputCh.RDY] });
                 Wait(() => app.Run(() => box.Text) == "5", "the digit shown");
+                // The threads started on Leave still run, so Alarm Reset starts no second ones.
+                Thread monitor = App.Get<Thread>(m_frm, "m_MonitorThread");
+                Thread display = App.Get<Thread>(m_frm, "m_DispThread");
+                app.Click(m_frm, "btnAlarmReset");
+                Assert.Same(monitor, App.Get<Thread>(m_frm, "m_MonitorThread"));
+                Assert.Same(display, App.Get<Thread>(m_frm, "m_DispThread"));
                 Assert.Empty(app.Unexpected);
             }
             finally
