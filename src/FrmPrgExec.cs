@@ -994,7 +994,7 @@ namespace XA_PB4
 			flgdOutput1.SetData(15, 0, "OP8000");
 
 			// 出力IO用
-			string [] stOutIoNm = {"ALM", "RDY", "IN-P", "HCOMP"};            
+			string [] stOutIoNm = {"ALM", "RDY", "HCOMP", "IN-P"};            
 			for(i = 0; i < flgdOutput2.Rows.Count; i++) {
 				flgdOutput2.Rows[i].Height = 23;
 				// フレックスグリッドの行数挿入
@@ -1125,7 +1125,7 @@ namespace XA_PB4
 		/// <param name="e"></param>
 		private void flgdOutput2_DoubleClick(object sender, EventArgs e)
 		{
-			// Row order is ALM, RDY, IN_P, HCOMP, matching the labels set in Load.
+			// Row order is ALM, RDY, HCOMP, IN_P, matching the labels set in Load.
 			m_bWriteOutData = (bool[])m_bOutputData.Clone();
 
 			switch((Common.OutputDisp2)flgdOutput2.Row) {

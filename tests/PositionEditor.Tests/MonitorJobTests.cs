@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -133,6 +134,15 @@ namespace XA_PB4.Tests
                 Assert.Equal("-", Cell("flgdOutput2", 0));
                 Assert.Equal("-", Cell("flgdOutput1", 0));
                 Assert.Equal("1", app.Run(() => C<Control>(m_frm, "lblBCD_1").Text));
+                // IN-P on shows in the row labelled IN-P, and HCOMP's row stays off.
+                Func<string, int> row = label => app.Run(() =>
+                {
+                    C1FlexGrid grid = C<C1FlexGrid>(m_frm, "flgdOutput2");
+                    return Enumerable.Range(0, grid.Rows.Count).First(r => (string)grid[r, 0] == label);
+                });
+                WriteOutputs(Common.OutputCh.RDY, Common.OutputCh.IN_P);
+                Wait(() => Cell("flgdOutput2", row("IN-P")) == On, "IN-P on");
+                Assert.Equal("-", Cell("flgdOutput2", row("HCOMP")));
                 for (int i = 1; i <= 4; i++)
                 {
                     long pulse;
@@ -142,6 +152,7 @@ namespace XA_PB4.Tests
             finally
             {
                 Stop();
+                WriteOutputs(Common.OutputCh.RDY);
             }
             Assert.False(App.Get<Thread>(m_frm, "m_MonitorThread").IsAlive);
             Assert.False(App.Get<Thread>(m_frm, "m_DispThread").IsAlive);
