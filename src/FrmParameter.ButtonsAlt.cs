@@ -218,9 +218,9 @@ namespace XA_PB4
                                         detail.nWideSlider = 1;
                                     }
 
-                                    // arrDetail gets one entry per matched device, in device
-                                    // order. A device without a match adds nothing, so each later
-                                    // entry sits one index lower than its device.
+                                    // arrDetail gets one entry per device, in device order. A
+                                    // device without a match adds null below, which
+                                    // SetParamToCtrl skips, so each entry stays at its axis.
                                     parameter.arrDetail.Add(detail);
                                     parameter.nAxis++;
 
@@ -234,12 +234,13 @@ namespace XA_PB4
                         {
                             MessageBox.Show((nPos + 1).ToString() + Common.GetResourceStr(HandyTerminal.RS_ID.RS_ID_593) + " : " + Common.GetResourceStr(HandyTerminal.RS_ID.RS_ID_3209), Application.ProductName);
                             this.ClearCtrl(nPos);
+                            parameter.arrDetail.Add(null);
                         }
                     }
 
                     // SetParamToCtrl is skipped when no device matched. The fields then keep their
                     // values, apart from the axes cleared above.
-                    if (parameter.arrDetail.Count > 0)
+                    if (parameter.nAxis > 0)
                     {
                         this.SetParamToCtrl(parameter);
                     }

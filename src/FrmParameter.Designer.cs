@@ -101,11 +101,13 @@ namespace XA_PB4
 							System.Windows.Forms.MessageBox.Show(Convert.ToString(i + 1) + Common.GetResourceStr(593) + " : " + Common.GetResourceStr(3209),
 								Application.ProductName);
 							ClearCtrl(i);
+							// A null keeps later devices at their own axes; SetParamToCtrl skips it.
+							Param.arrDetail.Add(null);
 						}
 					}
 
 
-					if(Param.arrDetail.Count > 0) {
+					if(Param.nAxis > 0) {
 						// パラメータを設定
 						SetParamToCtrl(Param);
 					}

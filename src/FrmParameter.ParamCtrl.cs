@@ -362,6 +362,8 @@ namespace XA_PB4
             for(int nn = 0; nn < p_Param.arrDetail.Count; nn++)
             {
                 Common.DetailParam  WrkData = (Common.DetailParam)p_Param.arrDetail[nn];
+                // An axis that initialisation found no default for (null) stays cleared.
+                if(WrkData == null) continue;
                 Control[]       ctrlOffset   = this.Controls.Find("txtOffset" + (nn + 1).ToString(), true);
                 Control[]       ctrlPush     = this.Controls.Find("txtPush"   + (nn + 1).ToString(), true);
                 Control[]       ctrlVel      = this.Controls.Find("txtVel"    + (nn + 1).ToString(), true);

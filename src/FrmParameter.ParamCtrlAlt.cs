@@ -315,6 +315,8 @@ namespace XA_PB4
             for (int i = 0; i < p_Param.arrDetail.Count; i++)
             {
                 Common.DetailParam detail = (Common.DetailParam)p_Param.arrDetail[i];
+                // An axis that initialisation found no default for (null) stays cleared.
+                if (detail == null) continue;
 
                 // Controls are found by name with the 1-based axis number appended, searching
                 // nested containers. Each lookup must find at least one control, or [0] throws.

@@ -3,6 +3,7 @@ using System.Collections;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -371,6 +372,24 @@ namespace XA_PB4.Tests
                 Assert.Equal(" 42", Text(f, "cmbActSize3"));
                 Assert.Equal("100", Text(f, "cmbActStroke2"));
                 Assert.Equal(100.005, double.Parse(Text(f, "txtStroke2")), 3);
+
+                // Without a default for 28L-050, axis 1 is cleared and the others keep their own.
+                string path = Path.Combine(Application.StartupPath, Common.D_DEFAULT_PARAM_FILE);
+                byte[] keep = File.ReadAllBytes(path);
+                try
+                {
+                    string[] lines = File.ReadAllLines(path);
+                    File.WriteAllLines(path, lines.Take(1).Concat(new[] { "5" }).Concat(lines.Skip(3)));
+                    app.Answer(App.Dialog<FrmDeviceSelect>(DialogResult.OK), App.Box(DialogResult.OK));
+                    app.Click(f, "btnInit");
+                }
+                finally
+                {
+                    File.WriteAllBytes(path, keep);
+                }
+                Assert.Equal(new[] { "1" + Res(593) + " : " + Res(3209) }, app.Messages.ToArray());
+                Assert.Equal("", Text(f, "txtOffset1"));
+                Assert.Equal(" 42", Text(f, "cmbActSize3"));
             });
         }
 
