@@ -548,6 +548,10 @@ namespace XA_PB4.Tests
             try
             {
                 Enter(t, t.rdoMoveTest, true);
+                // Rows of positions 1 and 2 selected give the range 1 to 2.
+                C1FlexGrid g = TeachTable.Grid(t);
+                app.Run(() => { g.Select(2, 1); App.Call(g, "OnKeyDown", new KeyEventArgs(Keys.Down | Keys.Shift)); });
+                Assert.Equal(new[] { 1, 2 }, app.Run(() => new[] { App.Get<ScrollBar>(t, "updownStartPosiNo").Value, App.Get<ScrollBar>(t, "updownEndPosiNo").Value }));
                 app.Run(() =>
                 {
                     App.Get<ScrollBar>(t, "updownEndPosiNo").Value = 3;
