@@ -2052,9 +2052,10 @@ namespace XA_PB4
 		private void lblBCDOUT1_Enter(object sender, EventArgs e)
 		{
 			// The display is stopped first so that its 10 ms refresh cannot overwrite the digit
-			// being typed. The monitor thread is only signalled here; Leave waits for it.
+			// being typed. The monitor is stopped and waited for too, so that Leave starts the
+			// only monitor thread that talks to the controller.
 			StopDisp();
-			m_evMonitorStop.Set();
+			StopMonitor();
 			// The shown digit is saved so that Leave can restore it when input is rejected or not
 			// confirmed with Enter.
 			m_sWordSave = lblBCDOUT1.Text;	// 保存
@@ -2063,21 +2064,21 @@ namespace XA_PB4
 		private void lblBCDOUT2_Enter(object sender, EventArgs e)
 		{
 			StopDisp();
-			m_evMonitorStop.Set();
+			StopMonitor();
 			m_sWordSave = lblBCDOUT2.Text;	// 保存
 		}
 
 		private void lblBCDOUT3_Enter(object sender, EventArgs e)
 		{
 			StopDisp();
-			m_evMonitorStop.Set();
+			StopMonitor();
 			m_sWordSave = lblBCDOUT3.Text;	// 保存
 		}
 
 		private void lblBCDOUT4_Enter(object sender, EventArgs e)
 		{
 			StopDisp();
-			m_evMonitorStop.Set();
+			StopMonitor();
 			m_sWordSave = lblBCDOUT4.Text;	// 保存
 		}
 
@@ -2177,11 +2178,9 @@ namespace XA_PB4
 			}
 
 			m_sWordSave = "";			// m_sWordSave(保存した値)リセット
-			// The old monitor thread is waited for first, so that only one thread talks to the
-			// controller. The stop and completion events must be reset before the new threads
-			// start. Otherwise the loops would see a stop event still set and exit at once, and
-			// the next StopMonitor or StopDisp would not wait for them.
-			StopMonitor();
+			// The stop and completion events must be reset before the new threads start.
+			// Otherwise the loops would see a stop event still set and exit at once, and the next
+			// StopMonitor or StopDisp would not wait for them.
 			m_evMonitorStop.Reset();
 			m_evMonitorComp.Reset();
 			m_evDispStop.Reset();
@@ -2270,7 +2269,6 @@ namespace XA_PB4
 			}
 
 			m_sWordSave = "";
-			StopMonitor();
 			m_evMonitorStop.Reset();
 			m_evMonitorComp.Reset();
 			m_evDispStop.Reset();
@@ -2365,7 +2363,6 @@ namespace XA_PB4
 			}
 
 			m_sWordSave = "";
-			StopMonitor();
 			m_evMonitorStop.Reset();
 			m_evMonitorComp.Reset();
 			m_evDispStop.Reset();
@@ -2457,7 +2454,6 @@ namespace XA_PB4
 			}
 
 			m_sWordSave = "";
-			StopMonitor();
 			m_evMonitorStop.Reset();
 			m_evMonitorComp.Reset();
 			m_evDispStop.Reset();

@@ -198,8 +198,8 @@ namespace XA_PB4.Tests
             try
             {
                 RichTextBox box = App.Get<RichTextBox>(m_frm, "lblBCDOUT1");
-                // Leaving by Tab at once restores the digit and writes nothing: RDY stays on. Leave
-                // has waited for the monitor thread that Enter stopped.
+                // Leaving by Tab at once restores the digit and writes nothing: RDY stays on. Enter
+                // has waited for the monitor thread it stopped.
                 Thread first = App.Get<Thread>(m_frm, "m_MonitorThread");
                 string shown = app.Run(() => box.Text);
                 app.Run(() =>
